@@ -1,0 +1,39 @@
+using UnityEngine;
+
+/// <summary>
+/// Fires straight down at 10 regardless of any facing.
+/// </summary>
+public class FireballController4 : MonoBehaviour 
+{
+	private float bulletSpeed = 10f;		//Bullet speed
+	private bool facingRight = true;
+	
+	private float selfDestructTimer;		//For destroying the projectile so it does not linger
+	
+	void Start ()
+	{	
+	}
+	
+	public void FireShoot()
+	{
+		GetComponent<Rigidbody2D>().velocity = new Vector2(0f, (bulletSpeed * -1));
+		// Lifetime is 2 seconds from FireShoot.
+		selfDestructTimer = (Time.time + 2f);					//Start the self destruct timer
+	}
+	
+	void Update ()
+	{
+		if ((selfDestructTimer > 0f) && (selfDestructTimer < Time.time))	//For destroying the bullet so it does not linger
+		{															
+			Destroy (gameObject);																		
+		}
+	}
+	
+	private void Flip()
+	{
+		facingRight = !facingRight;
+		Vector3 theScale = transform.localEulerAngles;
+		theScale.y *= -1;
+		transform.localEulerAngles = theScale;
+	}
+}

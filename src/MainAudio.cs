@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class MainAudio : MonoBehaviour
+{
+    public Slider slider;
+    private float vol;
+
+    /// <summary>
+    /// Applies the saved master volume on load. GetFloat returns 0 when CurVol was never saved, so
+    /// the first run starts silent.
+    /// </summary>
+    void Awake()
+    {
+        vol = PlayerPrefs.GetFloat("CurVol");
+
+        AudioListener.volume = vol;
+        slider.value = vol;
+    }
+
+    public void VolumeControl(float volumeControl)
+    {
+        AudioListener.volume = volumeControl;
+        vol = AudioListener.volume;
+        PlayerPrefs.SetFloat("CurVol", AudioListener.volume);
+    }
+
+    public void OnBack()
+    {
+        PlayerPrefs.SetFloat("CurVol", AudioListener.volume);
+    }
+
+    void OnApplicationQuit()
+    {
+        PlayerPrefs.SetFloat("CurVol", AudioListener.volume);
+        PlayerPrefs.Save();
+    }
+
+}
