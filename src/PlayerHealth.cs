@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
@@ -861,5 +862,294 @@ public partial class PlayerHealth : MonoBehaviour {
 					
 		}
 		
+	}
+	
+	public void TakeBulletDamageRight (Transform enemy) {
+		
+		// Bullets and ninja stars push like a ninja contact, 6 sideways and 7 up, and cost
+		// damageAmount, so 100 becomes 90.
+		GetComponent<Rigidbody2D>().AddForce(new Vector2(-6, 7), ForceMode2D.Impulse);
+		
+		if(PlayerPrefs.GetInt ("Vibrate") == 0){
+					
+					player.Vib500 ();
+				}
+		
+		health -= damageAmount;
+		
+		HealthChange ();
+		
+		dong = true;
+		
+		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
+			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
+		
+					int b17 = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b17]);
+		}
+		
+		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
+			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
+		
+					int b18 = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b18]);
+					
+		}
+		
+	}
+	
+	public void TakeBulletDamageLeft (Transform enemy) {
+		
+		GetComponent<Rigidbody2D>().AddForce(new Vector2(6, 7), ForceMode2D.Impulse);
+		
+		if(PlayerPrefs.GetInt ("Vibrate") == 0){
+					
+					player.Vib500 ();
+				}
+		
+		health -= damageAmount;
+		
+		HealthChange ();
+		
+		dong = true;
+		
+		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
+			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
+		
+					int b19 = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b19]);
+		}
+		
+		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
+			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
+		
+					int b20 = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b20]);
+					
+		}
+		
+	}
+	
+	public void TakeRocketDamageRight (Transform enemy) {
+		
+		// A rocket pushes like a bullet but costs rocketDamageAmount, 25, so 100 becomes 75.
+		GetComponent<Rigidbody2D>().AddForce(new Vector2(-6, 7), ForceMode2D.Impulse);
+		
+		if(PlayerPrefs.GetInt ("Vibrate") == 0){
+					
+					player.Vib500 ();
+				}
+		
+		health -= rocketDamageAmount;
+		
+		HealthChange ();
+		
+		dong = true;
+		
+		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
+			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
+		
+					int b21 = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b21]);
+		}
+		
+		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
+			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
+		
+					int b22 = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b22]);
+					
+		}
+		
+	}
+	
+	public void TakeRocketDamageLeft (Transform enemy) {
+		
+		GetComponent<Rigidbody2D>().AddForce(new Vector2(6, 7), ForceMode2D.Impulse);
+		
+		if(PlayerPrefs.GetInt ("Vibrate") == 0){
+					
+					player.Vib500 ();
+				}
+		
+		health -= rocketDamageAmount;
+		
+		HealthChange ();
+		
+		dong = true;
+		
+		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
+			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
+		
+					int b23 = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b23]);
+		}
+		
+		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
+			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
+		
+					int b24 = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b24]);
+					
+		}
+		
+	}
+	
+	//---------------------HEALTH DISPLAY---------------------//
+	//--------------------------------------------------------//
+	
+	/// <summary>
+	/// Runs after every hit, once health has been lowered. The HUD text shows health, and one of
+	/// the four state icons shows how much of maxhealth is left: above two thirds OK, above one
+	/// third Bad, down to 5 Awful. Below 5 the player is dead: the Dead icon and the GameOver
+	/// screen show, and DeathPenalty is set so that a continue restarts the level.
+	/// </summary>
+	void HealthChange () {
+		
+		healthpoints.text = string.Empty + health.ToString();
+		
+		fullHealth = health >= maxhealth;
+		
+		if (health < 5) {
+			
+			IsDead = true;
+			
+			healthOk.SetActive(false);
+			healthBad.SetActive(false);
+			healthAwful.SetActive(false);
+			healthDead.SetActive(true);
+			
+			lostgui.SetActive(true);
+			
+			// Continue.ClickedContinue reads 1 as "restore the Level snapshot". SetLevel puts it
+			// back to 0 when the next area begins.
+			PlayerPrefs.SetInt("DeathPenalty", 1);
+		}
+		
+		else if (health > maxhealth * 2 / 3) {
+			
+			healthOk.SetActive(true);
+			healthBad.SetActive(false);
+			healthAwful.SetActive(false);
+			healthDead.SetActive(false);
+		}
+		
+		else if (health > maxhealth / 3) {
+			
+			healthOk.SetActive(false);
+			healthBad.SetActive(true);
+			healthAwful.SetActive(false);
+			healthDead.SetActive(false);
+		}
+		
+		else {
+			
+			healthOk.SetActive(false);
+			healthBad.SetActive(false);
+			healthAwful.SetActive(true);
+			healthDead.SetActive(false);
+		}
+		
+	}
+	
+	/// <summary>
+	/// Started by every hit. The seven body materials alternate between colors[0] (white) and
+	/// colors[1] (clear) every intervalTime for time seconds, and end white. flashing stays true
+	/// meanwhile; ScoreManager drops the combo and FlashPlayer blinks its sprite while it is set.
+	/// </summary>
+	IEnumerator Flash (float time, float intervalTime) {
+		
+		flashing = true;
+		
+		float elapsedTime = 0.0f;
+		int index = 0;
+		
+		// elapsedTime grows by each wait's own length, so with 1 s and 0.05 s the loop makes 20
+		// steps and lasts 1 second of game time.
+		while(elapsedTime < time) 
+		{
+			foreach(Material m in mat){
+				m.color = colors[index % 2];
+			}
+			elapsedTime += intervalTime;
+			index++;
+			yield return new WaitForSeconds(intervalTime);
+		}
+		
+		foreach(Material m in mat){
+			m.color = Color.white;
+		}
+		
+		flashing = false;
+	}
+	
+	//---------------------UNEQUIP---------------------//
+	//-------------------------------------------------//
+	
+	/// <summary>
+	/// Turns every weapon off before one is equipped: the eight HUD icons, the renderer of each
+	/// held weapon object that has been set, the eight weapon animator bools, the Player flags and
+	/// the sword flag on Pickup. The ammo-empty icon is left as it is.
+	/// </summary>
+	public void ResetWeapons () {
+		
+		launcher.enabled = false;
+		sword.enabled = false;
+		shotgun.enabled = false;
+		staff.enabled = false;
+		watergun.enabled = false;
+		boomerang.enabled = false;
+		granade.enabled = false;
+		machinegun.enabled = false;
+		
+		// Only the weapons the player has been given are set (Continue sets them as it restores
+		// them), so the others are skipped.
+		if (theLauncher != null)
+			theLauncher.GetComponent<Renderer> ().enabled = false;
+		if (theSword != null)
+			theSword.GetComponent<Renderer> ().enabled = false;
+		if (theShotgun != null)
+			theShotgun.GetComponent<Renderer> ().enabled = false;
+		if (theStaff != null)
+			theStaff.GetComponent<Renderer> ().enabled = false;
+		if (theWatergun != null)
+			theWatergun.GetComponent<Renderer> ().enabled = false;
+		if (theBoomerang != null)
+			theBoomerang.GetComponent<Renderer> ().enabled = false;
+		if (theGranade != null)
+			theGranade.GetComponent<Renderer> ().enabled = false;
+		if (theMachinegun != null)
+			theMachinegun.GetComponent<Renderer> ().enabled = false;
+		
+		anim.SetBool ("Bazooka", false);
+		anim.SetBool ("Equipped", false);
+		anim.SetBool ("ShotGun", false);
+		anim.SetBool ("WaterGun", false);
+		anim.SetBool ("MachineGun", false);
+		anim.SetBool ("Granade", false);
+		anim.SetBool ("Staff", false);
+		anim.SetBool ("Boomerang", false);
+		
+		player.Bazooka = false;
+		player.Shotgun = false;
+		player.Staff = false;
+		player.Watergun = false;
+		player.Granade = false;
+		player.Boomerang = false;
+		player.Machinegun = false;
+		pickup.Sword = false;
+	}
+	
+	//---------------------LEVELS---------------------//
+	//------------------------------------------------//
+	
+	/// <summary>
+	/// The level-up pickup (EventManager) raises the level by one and the HUD shows it.
+	/// </summary>
+	public void levelup () {
+		
+		level += 1;
+		
+		levelPoints.text = string.Empty + level.ToString();
 	}
 }

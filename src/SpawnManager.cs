@@ -1,5 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+using System.Collections;
 using System.Collections.Generic;
 
 public partial class SpawnManager : MonoBehaviour
@@ -393,5 +395,103 @@ public partial class SpawnManager : MonoBehaviour
 		// to it after it is hidden.
 		loot = GameObject.Find("Loot");
 		loot.SetActive(false);
+	}
+
+	/// <summary>
+	/// The run: five areas of five waves, area = waveCount / 5 (streets, skyline, fields, castle,
+	/// apocalypse, in the order of Continue's bands), each closed by its boss. waveCount is the wave
+	/// being played, counted from 0, so a snapshot taken as a wave starts brings a continue back to
+	/// that wave.
+	/// </summary>
+	IEnumerator SpawnWaves ()
+	{
+		// Start calls this before it has loaded anything, and BossSpawns restores a continued
+		// waveCount in its own Start, so nothing is read before this first wait.
+		yield return new WaitForSeconds(spawnWait);
+		while (waveCount < 25)
+		{
+			int area = waveCount / 5;
+			waveNumber.text = "" + (waveCount + 1);
+			Continue cont = GameObject.Find("GameManager").GetComponent<Continue>();
+			cont.SetRound();
+			// An area's first wave (0, 5, 10, 15 or 20) is also where a continue after a death
+			// starts.
+			if (waveCount % 5 == 0)
+				cont.SetLevel();
+
+			// The area's pool and miniboss, and the enemy that takes the top spawn point where the
+			// area has one: the skyline's jetpack flies, the fields' sniper shoots from above.
+			GameObject[] pool = streetsEnemies;
+			GameObject miniboss = streetsMiniboss;
+			GameObject top = null;
+			if (area == 1) { pool = skylineGroundEnemies; miniboss = skylineMiniboss; top = jetpack; }
+			if (area == 2) { pool = fieldEnemies; miniboss = fieldMiniboss; top = sniper; }
+			if (area == 3) { pool = castleEnemies; miniboss = castleMiniboss; }
+			if (area == 4) { pool = apocEnemies; miniboss = apocMiniboss; }
+
+			// The area's last wave brings its miniboss after the hazardCount enemies.
+			int enemies = waveCount % 5 == 4 ? hazardCount + 1 : hazardCount;
+			for (int i = 0; i < enemies; i++)
+			{
+				GameObject point = spawnPoints[i % spawnPoints.Length];
+				GameObject enemy = pool[Random.Range(0, pool.Length)];
+				if (i == hazardCount)
+					enemy = miniboss;
+				else if (top != null && point == spawnPoints[0])
+					enemy = top;
+				Instantiate(s, point.transform.position, Quaternion.identity);
+				Instantiate(enemy, point.transform.position, Quaternion.identity);
+				AudioSource.PlayClipAtPoint(spawnsound, point.transform.position);
+				// Every enemy sends DeadEnemy to the counter when it dies.
+				sc.enemyCount++;
+				yield return new WaitForSeconds(spawnWait);
+			}
+			while (sc.enemyCount > 0)
+				yield return new WaitForSeconds(0.5f);
+			yield return new WaitForSeconds(spawnWait);
+			waveCount++;
+
+			if (waveCount % 5 == 0)
+			{
+				// A spawner kept from an earlier area finds the BossSpawn of the level it is in now.
+				if (bossSpawn == null)
+					bossSpawn = GameObject.Find("BossSpawn");
+				GameObject[] teleports = { punkBoss, alienBoss, dinoBoss, machineBoss, kingBoss };
+				Instantiate(teleports[area], bossSpawn.transform.position, Quaternion.identity);
+				// The king is the last boss and his fight ends the run, so nothing follows him.
+				if (area == 4)
+					break;
+				while (!(area == 0 && punkDead || area == 1 && alienDead || area == 2 && dinoDead || area == 3 && machineDead))
+					yield return new WaitForSeconds(0.5f);
+				// The run is away from a level until the next level's BossSpawns clears atBoss, so
+				// the next wave and its snapshots start only there.
+				sc.atBoss = true;
+				string[] nextLoads = { "LevelGen2 Load", "LevelGen3 Load", "LevelGen4 Load", "LevelGen5 Load" };
+				SceneManager.LoadScene(nextLoads[area]);
+				while (sc.atBoss)
+					yield return new WaitForSeconds(0.5f);
+			}
+		}
+	}
+
+	// The return portals' events, hooked up in Awake.
+	void PunkDead ()
+	{
+		punkDead = true;
+	}
+
+	void DinoDead ()
+	{
+		dinoDead = true;
+	}
+
+	void AlienDead ()
+	{
+		alienDead = true;
+	}
+
+	void MachineDead ()
+	{
+		machineDead = true;
 	}
 }

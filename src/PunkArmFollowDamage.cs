@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// The follow object on "BicepFollow" that tracks the punk boss's upper arm.
+/// </summary>
+public class PunkArmFollowDamage : MonoBehaviour {
+
+	// Mirror With The Boss (Boss.Flip calls this before flipping the body)
+	public void ScaleChange () {
+		Vector3 theScale = transform.localScale;
+		theScale.x *= -1;
+		transform.localScale = theScale;
+	}
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// The return portal the alien ship leaves behind.
+/// Taking it tells the spawner the boss is dead, and the run moves on to the next area.
+/// </summary>
+public class SpaceshipBack : MonoBehaviour
+{
+	/// <summary>
+	/// Raised once, when the player enters the portal. SpawnManager.Awake hooks AlienDead to it.
+	/// </summary>
+	public static event System.Action shipDead;
+
+	bool taken;
+
+	void OnTriggerEnter2D (Collider2D col)
+	{
+		// Destroy waits for the end of the frame, so taken keeps another of the player's colliders
+		// from raising the event a second time.
+		if (col.gameObject.CompareTag("Player") && !taken)
+		{
+			taken = true;
+			if (shipDead != null)
+				shipDead();
+			Destroy(gameObject);
+		}
+	}
+}
