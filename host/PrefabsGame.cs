@@ -100,8 +100,11 @@ namespace Host
             Prefab("HealthBars/RdrBar", "Untagged", new Type[0], go => Build.Make("RdrHealthBar", go.transform, typeof(SpriteRenderer)));
 
             // Boss teleports (their scripts are not in the code) and the return portals.
-            foreach (string p in new[] { "BossSoldier/BossSoldierTeleport", "Ship/SpaceshipTeleport", "Dino/DinoTeleport", "MachineBoss/MachineBossTeleport", "SmudgieKing/KingFightStart" })
+            foreach (string p in new[] { "BossSoldier/BossSoldierTeleport", "Ship/SpaceshipTeleport", "Dino/DinoTeleport", "SmudgieKing/KingFightStart" })
                 Prefab(p, "Untagged", new Type[0]);
+            // The machine boss has no arena: it is fought in the level its teleport brings it to (MachineBoss.cs).
+            Prefab("MachineBoss/MachineBossTeleport", "Untagged", new Type[0],
+                go => Build.Make("Boss_Machine", go.transform, typeof(SpriteRenderer), typeof(Collider2D), typeof(MachineBoss)).Tagged("Boss2"));
             Prefab("BossSoldier/PunkBack", "Untagged", new[] { typeof(SpriteRenderer), typeof(Collider2D), typeof(PunkBack) }, go => go.Trigger());
             Prefab("Dino/DinoBack", "Untagged", new[] { typeof(SpriteRenderer), typeof(Collider2D), typeof(DinoBack) }, go => go.Trigger());
             Prefab("Ship/SpaceshipBack", "Untagged", new[] { typeof(SpriteRenderer), typeof(Collider2D), typeof(SpaceshipBack) }, go => go.Trigger());

@@ -234,6 +234,7 @@ public partial class PlayerHealth : MonoBehaviour {
 		healthAwful.SetActive(false);
 		healthDead.SetActive(false);
 		healthOk.SetActive(true);
+		lostgui.SetActive(false);
 		
 	}
 	
