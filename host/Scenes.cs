@@ -16,6 +16,7 @@ namespace Host
             Engine.RegisterScene("LevelGen3", () => Area(typeof(LevelGenerator3)));
             Engine.RegisterScene("LevelGen4", () => Area(typeof(LevelGenerator4)));
             Engine.RegisterScene("LevelGen5", () => Area(typeof(LevelGenorator5)));
+            RegisterGame();
         }
 
         /// <summary>The title: the menu's buttons and volume sliders, the song, and a backdrop.</summary>
@@ -38,11 +39,20 @@ namespace Host
             MusicAndEffects effects = sound.AddComponent<MusicAndEffects>();
             effects.slider1 = Build.Make("MusicVolume", sound.transform, typeof(Slider)).GetComponent<Slider>();
             effects.slider2 = Build.Make("EffectsVolume", sound.transform, typeof(Slider)).GetComponent<Slider>();
+
+            // The run's save and stats, kept across loads; a return to the title finds it gone
+            // (GameToMainMenu) or keeps the one it has.
+            if (GameObject.Find("GameManager") == null)
+                UnityEngine.Object.DontDestroyOnLoad(Build.Make("GameManager", typeof(Continue), typeof(UpdateStats)));
         }
 
-        /// <summary>A play area: its generator builds the blocks around "Starter".</summary>
+        /// <summary>A play area: its generator builds the blocks around "Starter"; BossSpawns starts the
+        /// level on "BossSpawn", where SpawnManager brings the area's boss. The run's objects come first,
+        /// so ScoreManager starts before BossSpawns restores a saved score.</summary>
         static void Area(Type generator)
         {
+            RunObjects();
+            Build.Make("BossSpawn", typeof(BossSpawns)).At(10, 2);
             Build.Make("Starter");
             Build.Make("LevelGenerator", generator);
         }

@@ -410,6 +410,10 @@ public partial class SpawnManager : MonoBehaviour
 		yield return new WaitForSeconds(spawnWait);
 		while (waveCount < 25)
 		{
+			// No wave starts while the run is away at a boss: the fight loaders set atBoss, and the
+			// next level's BossSpawns clears it.
+			while (sc.atBoss)
+				yield return new WaitForSeconds(0.5f);
 			int area = waveCount / 5;
 			waveNumber.text = "" + (waveCount + 1);
 			Continue cont = GameObject.Find("GameManager").GetComponent<Continue>();
@@ -470,8 +474,6 @@ public partial class SpawnManager : MonoBehaviour
 				sc.atBoss = true;
 				string[] nextLoads = { "LevelGen2 Load", "LevelGen3 Load", "LevelGen4 Load", "LevelGen5 Load" };
 				SceneManager.LoadScene(nextLoads[area]);
-				while (sc.atBoss)
-					yield return new WaitForSeconds(0.5f);
 			}
 		}
 	}

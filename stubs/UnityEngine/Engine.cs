@@ -180,7 +180,7 @@ namespace UnityEngine
             try { sceneBuilders[name](); }
             finally { Building = false; }
             foreach (GameObject go in all.Skip(first).ToArray())
-                if (go.transform.parent == null && go.scene == ActiveScene) Wake(go);
+                if (go.transform.parent == null) Wake(go);
             FlushDestroys();
         }
 
