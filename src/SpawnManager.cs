@@ -459,6 +459,10 @@ public partial class SpawnManager : MonoBehaviour
 
 			if (waveCount % 5 == 0)
 			{
+				// The area's waves are cleared: the level-up pickup hidden in Start is handed out.
+				// Taking it removes it, so it comes once a run.
+				if (loot != null)
+					loot.SetActive(true);
 				// A spawner kept from an earlier area finds the BossSpawn of the level it is in now.
 				if (bossSpawn == null)
 					bossSpawn = GameObject.Find("BossSpawn");

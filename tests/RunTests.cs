@@ -258,6 +258,7 @@ namespace Game.Tests
             GameObject teleport = GameObject.Find("BossSoldierTeleport(Clone)");
             Assert.NotNull(teleport);
             Assert.Equal(GameObject.Find("BossSpawn").transform.position, teleport.transform.position);
+            Assert.NotNull(GameObject.Find("Loot"));
             Engine.Run(2f);
             Assert.Equal("Menu Load", Scene());
             Assert.Equal("5", Wave());
