@@ -331,6 +331,10 @@ public class SniperHealth : MonoBehaviour
 			col.isTrigger = true;
 			col.tag = "Untagged";
 		}
+		// The kill is reported by name, as GunnerHealth does.
+		GameObject.Find("SpawnManager").SendMessage("DeadEnemy");
+		GameObject.Find("SpawnManager").SendMessage("ShooterKill");
+		GameObject.Find("GameManager").SendMessage("enemyslain");
 	}
 
 	public void Stop()

@@ -446,10 +446,8 @@ public partial class SpawnManager : MonoBehaviour
 				Instantiate(s, point.transform.position, Quaternion.identity);
 				Instantiate(enemy, point.transform.position, Quaternion.identity);
 				AudioSource.PlayClipAtPoint(spawnsound, point.transform.position);
-				// Every enemy but the sniper sends DeadEnemy to the counter when it dies; the sniper
-				// reports no kill, so it does not hold the wave open.
-				if (enemy != sniper)
-					sc.enemyCount++;
+				// Every enemy sends DeadEnemy to the counter when it dies.
+				sc.enemyCount++;
 				yield return new WaitForSeconds(spawnWait);
 			}
 			while (sc.enemyCount > 0)
