@@ -865,70 +865,15 @@ public partial class PlayerHealth : MonoBehaviour {
 		
 	}
 	
+	// Bullets and ninja stars hurt as a contact does: the same knockback and damageAmount.
 	public void TakeBulletDamageRight (Transform enemy) {
 		
-		// Bullets and ninja stars push like a ninja contact, 6 sideways and 7 up, and cost
-		// damageAmount, so 100 becomes 90.
-		GetComponent<Rigidbody2D>().AddForce(new Vector2(-6, 7), ForceMode2D.Impulse);
-		
-		if(PlayerPrefs.GetInt ("Vibrate") == 0){
-					
-					player.Vib500 ();
-				}
-		
-		health -= damageAmount;
-		
-		HealthChange ();
-		
-		dong = true;
-		
-		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
-			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
-		
-					int b17 = Random.Range (0, maleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b17]);
-		}
-		
-		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
-			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
-		
-					int b18 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b18]);
-					
-		}
-		
+		TakeDamageRight (enemy);
 	}
 	
 	public void TakeBulletDamageLeft (Transform enemy) {
 		
-		GetComponent<Rigidbody2D>().AddForce(new Vector2(6, 7), ForceMode2D.Impulse);
-		
-		if(PlayerPrefs.GetInt ("Vibrate") == 0){
-					
-					player.Vib500 ();
-				}
-		
-		health -= damageAmount;
-		
-		HealthChange ();
-		
-		dong = true;
-		
-		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
-			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
-		
-					int b19 = Random.Range (0, maleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b19]);
-		}
-		
-		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
-			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
-		
-					int b20 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b20]);
-					
-		}
-		
+		TakeDamageLeft (enemy);
 	}
 	
 	public void TakeRocketDamageRight (Transform enemy) {
@@ -1022,8 +967,7 @@ public partial class PlayerHealth : MonoBehaviour {
 			
 			lostgui.SetActive(true);
 			
-			// Continue.ClickedContinue reads 1 as "restore the Level snapshot". SetLevel puts it
-			// back to 0 when the next area begins.
+			// Continue.ClickedContinue reads 1 as "restore the Level snapshot" and sets it back to 0.
 			PlayerPrefs.SetInt("DeathPenalty", 1);
 		}
 		
