@@ -61,13 +61,14 @@ namespace Host
                 Build.Make("Gun", arm.transform, typeof(SpriteRenderer), typeof(JetpackMinibossGun));
             });
 
-            // Shots: PlayerHealth takes damage by these tags.
+            // Shots: solid, as PlayerHealth takes them in OnCollisionEnter2D by these tags.
             Type[] shot = { typeof(SpriteRenderer), typeof(Rigidbody2D), typeof(Collider2D) };
-            Prefab("Punk/Shot", "EnemyBullet", shot, go => go.Trigger());
-            Prefab("Punk/BigShot", "EnemyRocket", shot, go => go.Trigger());
-            Prefab("Ship/ShipShot", "EnemyRocket", shot, go => go.Trigger());
-            Prefab("Ninja/NinjaMinibossStar", "NinjaStar", shot, go => go.Trigger());
+            Prefab("Punk/Shot", "EnemyBullet", shot);
+            Prefab("Punk/BigShot", "EnemyRocket", shot);
+            Prefab("Ship/ShipShot", "EnemyRocket", shot);
+            Prefab("Ninja/NinjaMinibossStar", "NinjaStar", shot);
             // The king's fireballs: SmudgieKingTeleport takes each one's controller and calls FireShoot.
+            // They hurt as the ship's shot does.
             Type[] fireballs =
             {
                 typeof(FireballController), typeof(FireballControllerFinal), typeof(FireballController2), typeof(FireballController3),
@@ -76,7 +77,7 @@ namespace Host
                 typeof(FireballController12), typeof(FireballController13)
             };
             for (int i = 0; i < fireballs.Length; i++)
-                Prefab("SmudgieKing/KingFireball" + (i == 0 ? "" : i.ToString()), "Untagged", shot.With(fireballs[i]), go => go.Trigger());
+                Prefab("SmudgieKing/KingFireball" + (i == 0 ? "" : i.ToString()), "EnemyRocket", shot.With(fireballs[i]));
 
             // Effects.
             Prefab("BossSoldier/BossSoldierExplosion", "Untagged", new[] { typeof(SpriteRenderer), typeof(ExplosionDelete) });
@@ -99,9 +100,12 @@ namespace Host
             Prefab("HealthBars/RexBar", "Untagged", new Type[0], go => Build.Make("RexHealthBar", go.transform, typeof(SpriteRenderer)));
             Prefab("HealthBars/RdrBar", "Untagged", new Type[0], go => Build.Make("RdrHealthBar", go.transform, typeof(SpriteRenderer)));
 
-            // Boss teleports (their scripts are not in the code) and the return portals.
-            foreach (string p in new[] { "BossSoldier/BossSoldierTeleport", "Ship/SpaceshipTeleport", "Dino/DinoTeleport", "SmudgieKing/KingFightStart" })
-                Prefab(p, "Untagged", new Type[0]);
+            // Boss teleports, each carrying its fight: the punk boss is fought where his lands; the
+            // ship's, dino's and king's carry their fight loader, which takes the run to the arena.
+            Prefab("BossSoldier/BossSoldierTeleport", "Untagged", new Type[0], PunkFight);
+            Prefab("Ship/SpaceshipTeleport", "Untagged", new Type[0], go => Scenes.Loading(typeof(AlienFightLoader), go.transform));
+            Prefab("Dino/DinoTeleport", "Untagged", new Type[0], go => Scenes.Loading(typeof(DinoFightLoader), go.transform));
+            Prefab("SmudgieKing/KingFightStart", "Untagged", new Type[0], go => Scenes.Loading(typeof(KingFightLoader), go.transform));
             // The machine boss has no arena: it is fought in the level its teleport brings it to (MachineBoss.cs).
             Prefab("MachineBoss/MachineBossTeleport", "Untagged", new Type[0],
                 go => Build.Make("Boss_Machine", go.transform, typeof(SpriteRenderer), typeof(Collider2D), typeof(MachineBoss)).Tagged("Boss2"));
@@ -129,6 +133,24 @@ namespace Host
                 "Weapons/Sounds/DoodleRocketExplode", "Weapons/Sounds/DoodleSword1", "Weapons/Sounds/DoodleSword2"
             })
                 Sound(p);
+        }
+
+        /// <summary>The punk boss's fight: the boss, the two arm followers, the fight settings and the blessing,
+        /// laid out for the BossSpawn at (10, 2) around the spot where BossFightSettings puts the player (5, -2).</summary>
+        static void PunkFight(GameObject teleport)
+        {
+            Transform t = teleport.transform;
+            Build.Make("ExitDoorSpawn", t).At(-2, -4);
+            GameObject boss = Build.Make("BossSoldier", t, typeof(SpriteRenderer), typeof(Collider2D), typeof(Rigidbody2D), typeof(Animator),
+                typeof(AudioSource), typeof(Boss)).Tagged("Boss1").At(-14, -4);
+            boss.GetComponent<Boss>().ouchClip = Build.Clip("BossSoldier/Sounds/BossHurt");
+            // Boss flashes the first seven renderers.
+            foreach (string part in new[] { "P_Head", "P_Body", "P_Bicep", "P_Forearm", "P_Lleg", "P_Rleg" })
+                Build.Make(part, boss.transform, typeof(SpriteRenderer));
+            Build.Make("BicepFollow", t, typeof(Collider2D), typeof(PunkArmFollowDamage)).Tagged("PunkArm");
+            Build.Make("ForearmFollow", t, typeof(Collider2D), typeof(PunkForearmFollowDamage)).Tagged("PunkArm");
+            Build.Make("BossFightSettings", t, typeof(BossFightSettings));
+            Build.Make("Blessing", Build.Make("BossKilled", t, typeof(BossKilled)).transform, typeof(ParticleSystem));
         }
     }
 }

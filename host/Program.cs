@@ -55,6 +55,8 @@ namespace Host
                     if (go == null) return "no active object named " + target + "\n" + Screen();
                     if (hasNumber)
                     {
+                        // A number is a slider's move, and a slider keeps its value in its range, 0..1.
+                        number = Mathf.Clamp01(number);
                         Slider slider = go.GetComponent<Slider>();
                         if (slider != null) slider.value = number;
                         go.SendMessage(method, number);
@@ -75,6 +77,8 @@ namespace Host
                 case "load":
                     if (words.Length < 2) return "usage: load SCENE";
                     SceneManager.LoadScene(string.Join(" ", words.Skip(1)));
+                    // One frame builds the scene at its end, the next starts its scripts.
+                    Engine.Step();
                     Engine.Step();
                     break;
                 default:

@@ -25,18 +25,9 @@ namespace Host
                 // A continue lands here with no player yet, so the area's loader finds nothing to hide.
                 Engine.RegisterScene("LevelGen" + (i + 2) + " Load", () => Loading(loader));
             }
-            // The fight loaders hide the run's objects unguarded, so their scenes hold them.
-            foreach (Tuple<string, Type> f in new[]
-            {
-                Tuple.Create("Alien Fight Load", typeof(AlienFightLoader)),
-                Tuple.Create("Dino Fight Load", typeof(DinoFightLoader)),
-                Tuple.Create("King Fight Load", typeof(KingFightLoader))
-            })
-                Engine.RegisterScene(f.Item1, () => { RunObjects(); Loading(f.Item2); });
             Engine.RegisterScene("Alien Arena", AlienArena);
             Engine.RegisterScene("Dino Arena", DinoArena);
             Engine.RegisterScene("King Arena", KingArena);
-            Engine.RegisterScene("Punk Arena", PunkArena);
             // GameToMainMenu acts in Start, so it has a scene of its own.
             Engine.RegisterScene("Back To Title", () => Build.Make("GameToMainMenu", typeof(GameToMainMenu)));
         }
@@ -47,11 +38,11 @@ namespace Host
             target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(target, value);
         }
 
-        /// <summary>A loading screen: the loader and the text it pulses.</summary>
-        static void Loading(Type loader)
+        /// <summary>A loading screen, or a fight's teleport when parent is given: the loader and the text it pulses.</summary>
+        internal static void Loading(Type loader, Transform parent = null)
         {
-            Text text = Build.Label("LoadingText", Build.Make("LoadingCanvas").transform, "");
-            Field(Build.Make(loader.Name).AddComponent(loader), "loadingText", text);
+            Text text = Build.Label("LoadingText", Build.Make("LoadingCanvas", parent).transform, "");
+            Field(Build.Make(loader.Name, parent).AddComponent(loader), "loadingText", text);
         }
 
         /// <summary>
@@ -176,23 +167,6 @@ namespace Host
             Build.Make("KingFireballSpawn", king.transform);
             for (int i = 1; i <= 10; i++)
                 Build.Make("KFS" + i, king.transform).At(2 * Mathf.Cos(i * 36 * Mathf.Deg2Rad), 2 * Mathf.Sin(i * 36 * Mathf.Deg2Rad));
-        }
-
-        /// <summary>The punk boss (host's name): the boss, the two arm followers, the fight settings and the blessing.</summary>
-        static void PunkArena()
-        {
-            RunObjects(true);
-            Build.Make("ExitDoorSpawn").At(8, -2);
-            GameObject boss = Build.Make("BossSoldier", typeof(SpriteRenderer), typeof(Collider2D), typeof(Rigidbody2D), typeof(Animator),
-                typeof(AudioSource), typeof(Boss)).Tagged("Boss1").At(-4, -2);
-            boss.GetComponent<Boss>().ouchClip = Build.Clip("BossSoldier/Sounds/BossHurt");
-            // Boss flashes the first seven renderers.
-            foreach (string part in new[] { "P_Head", "P_Body", "P_Bicep", "P_Forearm", "P_Lleg", "P_Rleg" })
-                Build.Make(part, boss.transform, typeof(SpriteRenderer));
-            Build.Make("BicepFollow", typeof(Collider2D), typeof(PunkArmFollowDamage)).Tagged("PunkArm");
-            Build.Make("ForearmFollow", typeof(Collider2D), typeof(PunkForearmFollowDamage)).Tagged("PunkArm");
-            Build.Make("BossFightSettings", typeof(BossFightSettings));
-            Build.Make("Blessing", Build.Make("BossKilled", typeof(BossKilled)).transform, typeof(ParticleSystem));
         }
     }
 }

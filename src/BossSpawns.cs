@@ -103,6 +103,10 @@ public class BossSpawns : MonoBehaviour
         moneyPoints = GameObject.Find("MoneyPoints").GetComponent<Text>();
         moneyPoints.enabled = true;
 
+        // A level entered without a continue starts a new run; decided before the restores below
+        // clear their flags, so a continue keeps its save.
+        bool newRun = GameObject.Find("GameManager").GetComponent<Continue>().continuingRound == false && GameObject.Find("GameManager").GetComponent<Continue>().continuingLevel == false;
+
         // Restores the weapons and counts saved before a continued round, then clears the flag so
         // the restore happens once.
         if (GameObject.Find("GameManager").GetComponent<Continue>().continuingRound == true)//comes into boss after skipping round
@@ -120,7 +124,7 @@ public class BossSpawns : MonoBehaviour
             GameObject.Find("GameManager").GetComponent<Continue>().continuingLevel = false;//stop continuing to keep numbers
         }
 
-        if (GameObject.Find("GameManager").GetComponent<Continue>().continuingRound == false && GameObject.Find("GameManager").GetComponent<Continue>().continuingLevel == false)
+        if (newRun)
         {
             GameObject.Find("GameManager").GetComponent<Continue>().WipeAll();
             PlayerPrefs.SetInt("DeathPenalty", 0);

@@ -22,6 +22,20 @@ public class DinoScript : MonoBehaviour {
 		// "Dino/DinoBack" follows "BossSoldier/PunkBack": the portal sits beside the dino's teleport.
 		levelbackport = Resources.Load("Dino/DinoBack") as GameObject;
 		exitDoor = GameObject.Find("ExitDoorSpawn").transform;
+		BringBackPlayer();
+	}
+
+	// Bring back the player that DinoFightLoader hid, as ShipFightSettings does in its arena (the
+	// held weapon was never hidden)
+	void BringBackPlayer(){
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
+		player.GetComponent<Player>().stop = false;
+		player.GetComponent<Player>().Stop();
+		player.GetComponent<Rigidbody2D>().isKinematic = false;
+		player.GetComponentInChildren<TouchController>().enabled = true;
+		foreach (string part in new string[] { "M_Body", "M_Arm", "eye2", "M_hat", "M_Lleg", "M_Rleg" })
+			GameObject.Find(part).GetComponent<SpriteRenderer>().enabled = true;
+		player.transform.position = new Vector3(5f, -2f);
 	}
 
 	/// <summary>

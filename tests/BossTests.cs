@@ -36,12 +36,26 @@ namespace Game.Tests
 
         static int Count(string name) { return Object.FindObjectsOfType<Transform>().Count(t => t.name == name); }
 
+        /// <summary>A boss's teleport brought at BossSpawn, as SpawnManager brings it after an area's waves.</summary>
+        static void Teleport(string path)
+        {
+            Object.Instantiate(Resources.Load(path) as GameObject, World.Get<Transform>("BossSpawn").position, Quaternion.identity);
+            Engine.Step();
+        }
+
+        /// <summary>The punk boss's fight, in the streets where his teleport lands.</summary>
+        static Boss PunkFight()
+        {
+            World.Fresh();
+            World.Load("Menu Load");
+            Teleport("BossSoldier/BossSoldierTeleport");
+            return World.Get<Boss>("BossSoldier");
+        }
+
         [Fact]
         public void J12_PunkBossWaitsForItsSpawnThenWalksAndAttacks()
         {
-            World.Fresh();
-            World.Load("Punk Arena");
-            Boss boss = World.Get<Boss>("BossSoldier");
+            Boss boss = PunkFight();
             Animator anim = boss.GetComponent<Animator>();
             TouchController touch = World.Get<TouchController>("CF-Complete-Physics-Platformer");
             Engine.Run(1);
@@ -77,9 +91,7 @@ namespace Game.Tests
         [Fact]
         public void J12_PunkBossTakesHitsOncePerSecondAndFlashesWhenHurt()
         {
-            World.Fresh();
-            World.Load("Punk Arena");
-            Boss boss = World.Get<Boss>("BossSoldier");
+            Boss boss = PunkFight();
             boss.gameObject.SendMessage("SpawnStop");
             Engine.Run(1);
             Hit(Blast(), "BossSoldier");
@@ -111,9 +123,7 @@ namespace Game.Tests
         [Fact]
         public void J12_PunkBossDiesPaysExplodesAndItsPortalMovesTheRunOn()
         {
-            World.Fresh();
-            World.Load("Punk Arena");
-            Boss boss = World.Get<Boss>("BossSoldier");
+            Boss boss = PunkFight();
             ScoreManager score = World.Get<ScoreManager>("SpawnManager");
             boss.gameObject.SendMessage("SpawnStop");
             Engine.Run(1.1f);
@@ -272,11 +282,19 @@ namespace Game.Tests
             Assert.True(king.GetComponent<Animator>().GetBool("Death"));
             Assert.Equal(1, PlayerPrefs.GetInt("King"));
             int points = World.Get<ScoreManager>("SpawnManager").CurrentScore;
+            // His death animation: Credits2, then Explode, which pays and brings the credits; the title
+            // returns once the credits have removed themselves.
+            king.SendMessage("Credits2");
             king.SendMessage("Explode");
             Assert.Equal(points + 5000, World.Get<ScoreManager>("SpawnManager").CurrentScore);
-            Assert.Equal(new Vector3(0, 1, 0), GameObject.Find("BossKilled(Clone)").transform.position);
-            king.SendMessage("Credits2");
-            Engine.Run(0.1f);
+            GameObject credits = GameObject.Find("BossKilled(Clone)");
+            Assert.Equal(new Vector3(0, 1, 0), credits.transform.position);
+            Engine.Step();
+            Assert.Null(GameObject.Find("SmudgieKing"));
+            credits.SendMessage("Thing");
+            Engine.Run(5.9f);
+            Assert.Equal("King Arena", SceneManager.GetActiveScene().name);
+            Engine.Run(0.2f);
             Assert.Equal("Opening Scene", SceneManager.GetActiveScene().name);
             Assert.Null(GameObject.Find("MrDoodle"));
             Assert.Empty(Engine.Errors);
@@ -287,8 +305,7 @@ namespace Game.Tests
         {
             World.Fresh();
             World.Load("LevelGen4");
-            // SpawnManager brings the castle's boss at BossSpawn.
-            Object.Instantiate(Resources.Load("MachineBoss/MachineBossTeleport") as GameObject, World.Get<Transform>("BossSpawn").position, Quaternion.identity);
+            Teleport("MachineBoss/MachineBossTeleport");
             Engine.Run(1.1f);
             MachineBoss boss = World.Get<MachineBoss>("Boss_Machine");
             ScoreManager score = World.Get<ScoreManager>("SpawnManager");

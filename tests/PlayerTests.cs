@@ -250,15 +250,12 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Swipe_EquipsExactlyOneWeaponAsSwipesCycleTheFilledSlots()
+        public void J9_BoughtWeaponsFillTheSlotsAndSwipesCycleThemEquippingExactlyOne()
         {
             World.Fresh();
-            foreach (string weapon in new[] { "RoundLauncher", "RoundShotgun", "RoundMachinegun" })
-                PlayerPrefs.SetInt(weapon, 1);
-            PlayerPrefs.SetFloat("RoundHealth", 100);
-            PlayerPrefs.SetFloat("RoundMaxHealth", 100);
-            Program.Execute("click GameManager ClickedContinue");
-            Engine.Step();
+            World.Load("Menu Load");
+            foreach (string weapon in new[] { "Bazooka", "Shotgun", "Machinegun" })
+                Program.Execute("click PlayGui ClickOn" + weapon);
             GameObject doodle = GameObject.Find("MrDoodle");
             PlayerHealth ph = doodle.GetComponent<PlayerHealth>();
             Assert.Equal("machinegun", Equipped(doodle));
@@ -274,6 +271,57 @@ namespace Game.Tests
             ph.Swipe();
             Assert.Equal("machinegun", Equipped(doodle));
             Assert.Equal(3, ph.swipes);
+            Assert.Empty(Engine.Errors);
+        }
+
+        [Fact]
+        public void J18_AWeaponBoughtGoesIntoHandAndIsRefusedTwiceOrWithoutTheMoney()
+        {
+            World.Fresh();
+            World.Load("Menu Load");
+            ScoreManager sm = World.Get<ScoreManager>("SpawnManager");
+            Animator notEnough = World.Get<Animator>("NotEnough");
+            Pickup pick = World.Get<Pickup>("MrDoodle");
+            sm.money = 3500;
+            Program.Execute("click PlayGui ClickOnShotgun");
+            Assert.Equal(2500, sm.money);
+            Assert.Equal(1, PlayerPrefs.GetInt("Shotgun"));
+            Assert.Equal("Shotgun(Clone)", pick.First.name);
+            Assert.Same(World.Get<Transform>("M_Arm"), pick.First.transform.parent);
+            Assert.False(pick.First.GetComponent<Collider2D>().enabled);
+            Assert.Equal("shotgun", Equipped(pick.gameObject));
+            Assert.False(notEnough.GetBool("Go"));
+
+            foreach (string refused in new[] { "ClickOnShotgun", "ClickOnMachinegun" })
+            {
+                notEnough.ResetTrigger("Go");
+                Program.Execute("click PlayGui " + refused);
+                Assert.True(notEnough.GetBool("Go"), refused);
+                Assert.Equal(2500, sm.money);
+                Assert.Null(pick.Second);
+            }
+            Assert.Equal(0, PlayerPrefs.GetInt("Machinegun"));
+            Assert.Empty(Engine.Errors);
+        }
+
+        [Fact]
+        public void Contact_EnemyShotsAndFireballsHurtAsSolidsAndATriggerIsRefused()
+        {
+            World.Fresh();
+            World.Load("Menu Load");
+            PlayerHealth ph = World.Get<PlayerHealth>("MrDoodle");
+            Collider2D me = World.Get<Collider2D>("MrDoodle");
+            Program.Execute("wait 2.5");
+            Physics2D.Collide(me, Spawn("SmudgieKing/KingFireball", 3, 2).GetComponent<Collider2D>());
+            Assert.Equal(75f, ph.health);
+            Program.Execute("wait 2.6");
+            Collider2D star = Spawn("Ninja/NinjaMinibossStar", 3, 2).GetComponent<Collider2D>();
+            star.isTrigger = true;
+            Physics2D.Collide(me, star);
+            Assert.Equal(75f, ph.health);
+            star.isTrigger = false;
+            Physics2D.Collide(me, star);
+            Assert.Equal(65f, ph.health);
             Assert.Empty(Engine.Errors);
         }
 

@@ -25,14 +25,16 @@ namespace Game.Tests
             Engine.Step();
         }
 
-        /// <summary>A run continued from a Round snapshot at that wave, played in that level directly.</summary>
+        /// <summary>A run continued from a Round snapshot at that wave, into that wave's level.</summary>
         static void ContinueAt(int wave, string level)
         {
             World.Fresh();
             Program.Execute("click NewGame Click");
             PlayerPrefs.SetInt("RoundRoundNumber", wave);
-            World.Get<Continue>("GameManager").continuingRound = true;
-            World.Load(level);
+            Program.Execute("click GameManager ClickedContinue");
+            if (level != "Menu Load")
+                Program.Execute("wait 3.1");
+            Assert.Equal(level, Scene());
         }
 
         [Fact]
@@ -108,45 +110,81 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J3_ContinueAfterADeathRestartsTheLevelAtItsBandStart()
+        public void J3_ContinueDieRestartAndContinueAgainRestartsTheLevelOfTheDeathSaveWithItsWeapons()
         {
+            // A save at wave 7 whose area began at wave 5.
             World.Fresh();
-            PlayerPrefs.SetInt("DeathPenalty", 1);
-            PlayerPrefs.SetInt("RoundRoundNumber", 12);
-            PlayerPrefs.SetInt("LevelRoundNumber", 10);
+            PlayerPrefs.SetInt("FirstTime", 1);
+            PlayerPrefs.SetInt("RoundRoundNumber", 7);
+            PlayerPrefs.SetInt("LevelRoundNumber", 5);
+            foreach (string key in new[] { "Shotgun", "RoundShotgun", "LevelShotgun" })
+                PlayerPrefs.SetInt(key, 1);
+            PlayerPrefs.SetFloat("LevelShotgunAmmo", 12f);
+            PlayerPrefs.SetFloat("RoundHealth", 60f);
             PlayerPrefs.SetFloat("LevelHealth", 100f);
+            PlayerPrefs.SetFloat("RoundMaxHealth", 100f);
             PlayerPrefs.SetFloat("LevelMaxHealth", 100f);
             PlayerPrefs.SetInt("LevelScore", 900);
-
             Program.Execute("click GameManager ClickedContinue");
-            Assert.Equal("LevelGen3 Load", Scene());
+            Program.Execute("wait 3.1");
+            Assert.Equal("LevelGen2", Scene());
+
+            // Three rockets from 60 health kill the player.
+            Collider2D me = World.Get<Collider2D>("MrDoodle");
+            for (int hit = 0; hit < 3; hit++)
+            {
+                GameObject rocket = Object.Instantiate(Resources.Load("Punk/BigShot") as GameObject, new Vector3(3, 2, 0), Quaternion.identity);
+                Physics2D.Collide(me, rocket.GetComponent<Collider2D>());
+                Program.Execute("wait 2.6");
+            }
+            Assert.True(World.Get<PlayerHealth>("MrDoodle").IsDead);
+            Engine.Quit();
+
+            World.Restart();
+            Program.Execute("click GameManager ClickedContinue");
+            Assert.Equal("LevelGen2 Load", Scene());
             Assert.Equal(0, PlayerPrefs.GetInt("DeathPenalty"));
             Program.Execute("wait 3.1");
-            Assert.Equal("LevelGen3", Scene());
-            Assert.Equal(10, World.Get<SpawnManager>("SpawnManager").waveCount);
+            Assert.Equal("LevelGen2", Scene());
+            Assert.Equal(5, World.Get<SpawnManager>("SpawnManager").waveCount);
             Assert.Equal(900, World.Get<ScoreManager>("SpawnManager").CurrentScore);
+            Pickup pick = World.Get<Pickup>("MrDoodle");
+            Assert.Equal("Shotgun(Clone)", pick.First.name);
+            Assert.Equal(12f, pick.shotgunAmmo);
             Assert.False(World.Get<Continue>("GameManager").continuingLevel);
             Assert.Empty(Engine.Errors);
         }
 
-        [Fact]
-        public void J5_FightLoaderHidesTheRunAndOpensTheArenaAfter3Seconds()
+        [Theory]
+        [InlineData(9, "LevelGen2", "SpaceshipTeleport(Clone)", "Alien Arena")]
+        [InlineData(14, "LevelGen3", "DinoTeleport(Clone)", "Dino Arena")]
+        [InlineData(24, "LevelGen5", "KingFightStart(Clone)", "King Arena")]
+        public void J5_ABossTeleportHidesTheRunAndOpensItsArenaAfter3SecondsWithThePlayerBack(int wave, string level, string teleport, string arena)
         {
-            World.Fresh();
-            World.Load("Dino Fight Load");
+            ContinueAt(wave, level);
+            Engine.Run(0.5f);
+            for (int i = 0; i < 20 && Enemies().Length > 0; i++)
+                foreach (GameObject e in Enemies()) Kill(e);
+            for (int frame = 0; frame < 60 && GameObject.Find(teleport) == null; frame++)
+                Engine.Step();
+            Engine.Step();
             Assert.False(World.Get<SpriteRenderer>("M_Body").enabled);
+            Assert.True(World.Get<Rigidbody2D>("MrDoodle").isKinematic);
+            Assert.False(World.Get<TouchController>("CF-Complete-Physics-Platformer").enabled);
             Assert.False(World.Get<Text>("WaveText").enabled);
-            Assert.False(World.Get<Text>("ScorePoints").enabled);
             Assert.False(World.Get<Camera>("camera_minimap").enabled);
             Assert.True(World.Get<KGFMapSystem>("KGFMapSystem").itsDataModuleMinimap.itsGlobalSettings.itsHideGUI);
             Assert.Equal("Loading...", World.Get<Text>("LoadingText").text);
             Assert.True(World.Get<SpawnCounter>("SpawnManager").atBoss);
 
             Program.Execute("wait 2.8");
-            Assert.Equal("Dino Fight Load", Scene());
+            Assert.Equal(level, Scene());
             Program.Execute("wait 0.3");
-            Assert.Equal("Dino Arena", Scene());
-            Assert.NotNull(GameObject.Find("DinoBoss"));
+            Assert.Equal(arena, Scene());
+            Assert.True(World.Get<SpriteRenderer>("M_Body").enabled);
+            Assert.False(World.Get<Rigidbody2D>("MrDoodle").isKinematic);
+            Assert.True(World.Get<TouchController>("CF-Complete-Physics-Platformer").enabled);
+            Assert.Equal(new Vector3(5, -2, 0), World.Get<Transform>("MrDoodle").position);
             Assert.Empty(Engine.Errors);
         }
 
@@ -187,7 +225,6 @@ namespace Game.Tests
             Time.timeScale = 0;
 
             Program.Execute("load Back To Title");
-            Engine.Step();
             Assert.Equal(1f, Time.timeScale);
             Assert.Equal("Opening Scene", Scene());
             foreach (string name in new[] { "MrDoodle", "SpawnManager", "PlayGui", "KGFMapSystem", "healthwathcer" })
@@ -244,7 +281,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void SpawnWaves_LastWaveBringsTheMinibossThenTheBossTeleportAndThePortalLoadsTheNextArea()
+        public void J7_LastWaveBringsTheMinibossThenThePunkBossAndHisPortalLoadsTheNextArea()
         {
             ContinueAt(4, "Menu Load");
             Engine.Run(0.5f);
@@ -263,8 +300,17 @@ namespace Game.Tests
             Assert.Equal("Menu Load", Scene());
             Assert.Equal("5", Wave());
 
-            GameObject portal = (GameObject)Object.Instantiate(Resources.Load("BossSoldier/PunkBack"));
-            Physics2D.Trigger(portal.GetComponent<Collider2D>(), GameObject.Find("MrDoodle").GetComponent<Collider2D>(), "OnTriggerEnter2D");
+            // The teleport holds his fight: his spawn animation ends, he dies and explodes, and his
+            // portal takes the run on.
+            Boss boss = World.Get<Boss>("BossSoldier");
+            boss.SendMessage("SpawnStop");
+            Engine.Run(1f);
+            boss.health = 20;
+            Kill(boss.gameObject);
+            Assert.True(boss.GetComponent<Animator>().GetBool("BossDeath"));
+            boss.SendMessage("Explode");
+            Engine.Step();
+            Physics2D.Trigger(World.Get<Collider2D>("PunkBack(Clone)"), World.Get<Collider2D>("MrDoodle"), "OnTriggerEnter2D");
             Engine.Run(1f);
             Assert.Equal("LevelGen2 Load", Scene());
             Assert.True(World.Get<SpawnCounter>("SpawnManager").atBoss);

@@ -25,6 +25,11 @@ namespace Game.Tests
             Assert.Equal(0.3f, World.Get<Slider>("MusicVolume").value);
             Assert.Equal(0.7f, World.Get<Slider>("EffectsVolume").value);
             Assert.Equal(0.3f, World.Get<AudioSource>("OpeningSceneSong").volume);
+
+            // A slider keeps to its range.
+            Program.Execute("click MasterVolume VolumeControl 1.5");
+            Assert.Equal(1f, PlayerPrefs.GetFloat("CurVol"));
+            Assert.Equal(1f, World.Get<Slider>("MasterVolume").value);
         }
     }
 }

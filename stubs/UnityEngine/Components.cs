@@ -59,10 +59,12 @@ namespace UnityEngine
         {
             if (!GetIgnoreCollision(self, other) && self.enabled && other.enabled) self.gameObject.SendMessage(message, other);
         }
-        /// <summary>Sends OnCollisionEnter2D to self about other, unless the pair is ignored.</summary>
+        /// <summary>Sends OnCollisionEnter2D to self about other, unless the pair is ignored or either is a
+        /// trigger (a trigger gets only trigger messages).</summary>
         public static void Collide(Collider2D self, Collider2D other)
         {
-            if (!GetIgnoreCollision(self, other) && self.enabled && other.enabled) self.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(other));
+            if (!GetIgnoreCollision(self, other) && self.enabled && other.enabled && !self.isTrigger && !other.isTrigger)
+                self.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(other));
         }
     }
 

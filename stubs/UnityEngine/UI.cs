@@ -10,9 +10,11 @@ namespace UnityEngine.UI
 
     public class Image : Behaviour { }
 
-    /// <summary>Setting value calls nothing; the host's click hands the value to the slider's handler.</summary>
+    /// <summary>Setting value calls nothing; the host's click hands the value to the slider's handler.
+    /// The value stays in the slider's range, 0..1 (the engine's default, which every slider here keeps).</summary>
     public class Slider : Behaviour
     {
-        public float value;
+        float current;
+        public float value { get { return current; } set { current = Mathf.Clamp01(value); } }
     }
 }
