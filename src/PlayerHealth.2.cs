@@ -155,7 +155,10 @@ public partial class PlayerHealth : MonoBehaviour {
                 // swipes is reset before the name tests on First, so it wraps to 1 even when First
                 // matches none of the weapon names.
                 swipes = 1;
-                if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
+                if (pickup.First == null) {
+                    // Nothing is carried. As in the swipes 1 case, the null test comes before the
+                    // name tests in every block that wraps to First.
+                } else if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
 					// This block repeats the swipes 1 branches for First. A weapon change made
 					// there must also be made here.
 					ResetWeapons ();
@@ -330,7 +333,8 @@ public partial class PlayerHealth : MonoBehaviour {
                 // swipes is reset before First is tested by name, so it wraps even when First
                 // matches no weapon.
                 swipes = 1;
-                if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
+                if (pickup.First == null) {
+                } else if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
 					ResetWeapons ();
                     launcher.enabled = true;
                     theLauncher.GetComponent<Renderer> ().enabled = true;
@@ -500,7 +504,8 @@ public partial class PlayerHealth : MonoBehaviour {
                 // swipes is set to 1 before the name tests, so it moves even if First matches
                 // nothing.
                 swipes = 1;
-                if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
+                if (pickup.First == null) {
+                } else if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
 					ResetWeapons ();
                     launcher.enabled = true;
                     theLauncher.GetComponent<Renderer> ().enabled = true;
@@ -668,7 +673,8 @@ public partial class PlayerHealth : MonoBehaviour {
             if (pickup.Fifth == null) {
                 // swipes returns to 1 before the name tests on First.
                 swipes = 1;
-                if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
+                if (pickup.First == null) {
+                } else if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
 					ResetWeapons ();
                     launcher.enabled = true;
                     theLauncher.GetComponent<Renderer> ().enabled = true;
@@ -836,7 +842,8 @@ public partial class PlayerHealth : MonoBehaviour {
             if (pickup.Sixth == null) {
                 // swipes returns to 1 before the name tests on First.
                 swipes = 1;
-                if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
+                if (pickup.First == null) {
+                } else if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
 					ResetWeapons ();
                     launcher.enabled = true;
                     theLauncher.GetComponent<Renderer> ().enabled = true;
@@ -1005,7 +1012,8 @@ public partial class PlayerHealth : MonoBehaviour {
             if (pickup.Seventh == null) {
                 // swipes returns to 1 before the name tests on First.
                 swipes = 1;
-                if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
+                if (pickup.First == null) {
+                } else if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
 					ResetWeapons ();
                     launcher.enabled = true;
                     theLauncher.GetComponent<Renderer> ().enabled = true;
@@ -1174,7 +1182,8 @@ public partial class PlayerHealth : MonoBehaviour {
 			swipes = 1;
             // First is matched by name just as in the swipes 1 case, with the same values per
             // weapon.
-            if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
+            if (pickup.First == null) {
+            } else if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
 				ResetWeapons ();
                 launcher.enabled = true;
                 theLauncher.GetComponent<Renderer> ().enabled = true;
@@ -1264,7 +1273,8 @@ public partial class PlayerHealth : MonoBehaviour {
                 // Only First can hold an item here, so swipes 0 lands on 1, the same as a forward
                 // wrap.
                 swipes = 1;
-                if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
+                if (pickup.First == null) {
+                } else if (pickup.First == GameObject.Find ("Pencil Launcher(Clone)")) {
 					ResetWeapons ();
                     launcher.enabled = true;
                     theLauncher.GetComponent<Renderer> ().enabled = true;

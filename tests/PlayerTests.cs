@@ -254,10 +254,19 @@ namespace Game.Tests
         {
             World.Fresh();
             World.Load("Menu Load");
-            foreach (string weapon in new[] { "Bazooka", "Shotgun", "Machinegun" })
-                Program.Execute("click PlayGui ClickOn" + weapon);
             GameObject doodle = GameObject.Find("MrDoodle");
             PlayerHealth ph = doodle.GetComponent<PlayerHealth>();
+            // With nothing carried, a swipe that wraps to First equips nothing.
+            foreach (int from in new[] { 0, 2, 3, 4, 5, 6, 7, 8 })
+            {
+                ph.swipes = from;
+                Program.Execute("click MrDoodle Swipe");
+                Assert.False(ph.launcher.enabled || doodle.GetComponent<Player>().Bazooka, "from " + from);
+            }
+            Assert.Empty(Engine.Errors);
+
+            foreach (string weapon in new[] { "Bazooka", "Shotgun", "Machinegun" })
+                Program.Execute("click PlayGui ClickOn" + weapon);
             Assert.Equal("machinegun", Equipped(doodle));
             Assert.Equal(3, ph.swipes);
 
