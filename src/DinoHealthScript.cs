@@ -93,10 +93,6 @@ public class DinoHealthScript : MonoBehaviour {
 
 
 
-	/// <summary>
-	/// This hit reduces health but does not call UpdateHealthBar, so the bar only catches up on the
-	/// next hit that redraws it.
-	/// </summary>
 	public void TakeSwordBoomDamage (Transform swordSlam)
 	{
 		// The 0.5 s cooldown is shared by all weapons, so any hit blocks every other weapon for
@@ -106,6 +102,7 @@ public class DinoHealthScript : MonoBehaviour {
 		{
 			lastHitTime = Time.time;
 			health -= swordBoomDamageAmount;
+			UpdateHealthBar ();
 			int rand = UnityEngine.Random.Range(0, ouchClips.Length);
 			GetComponent<AudioSource>().PlayOneShot(ouchClips[rand]);
 		}
@@ -158,6 +155,7 @@ public class DinoHealthScript : MonoBehaviour {
 		{
 			lastHitTime = Time.time;
 			health -= staffBoomDamageAmount;
+			UpdateHealthBar ();
 			int rand = UnityEngine.Random.Range(0, ouchClips.Length);
 			GetComponent<AudioSource>().PlayOneShot(ouchClips[rand]);
 		}

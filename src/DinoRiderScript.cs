@@ -49,9 +49,9 @@ public class DinoRiderScript : MonoBehaviour {
 	
 	void Update()
 	{
-		// The death check (< 10) pairs with the damage guard (> 10). At exactly 10, neither
-		// applies, so no more hits land and no death triggers.
-		if (health < 10) {
+		// The death check (<= 10) pairs with the damage guard (> 10): a rider left at exactly 10
+		// takes no more hits, so he dies there.
+		if (health <= 10) {
 			bool a = false;
 			// Because this branch is re-entered every frame after death, the progress report and
 			// DIE run repeatedly until the object is gone.
@@ -85,10 +85,6 @@ public class DinoRiderScript : MonoBehaviour {
 	}
 
 
-	/// <summary>
-	/// Slam damage changes health without redrawing the bar, so the bar lags until a weapon that
-	/// calls UpdateHealthBar hits.
-	/// </summary>
 	public void TakeSwordBoomDamage (Transform swordSlam)
 	{
 		// All weapons share one lastHitTime, so a hit from any of them starts a 0.5 s window in
@@ -97,6 +93,7 @@ public class DinoRiderScript : MonoBehaviour {
 		{
 			lastHitTime = Time.time;
 			health -= swordBoomDamageAmount;
+			UpdateHealthBar ();
 			int rand = UnityEngine.Random.Range(0, ouchClips.Length);
 			GetComponent<AudioSource>().PlayOneShot(ouchClips[rand]);
 		}
@@ -149,6 +146,7 @@ public class DinoRiderScript : MonoBehaviour {
 		{
 			lastHitTime = Time.time;
 			health -= staffBoomDamageAmount;
+			UpdateHealthBar ();
 			int rand = UnityEngine.Random.Range(0, ouchClips.Length);
 			GetComponent<AudioSource>().PlayOneShot(ouchClips[rand]);
 		}
@@ -216,10 +214,10 @@ public class DinoRiderScript : MonoBehaviour {
 	}
 	
 	public void UpdateHealthBar(){
-		// The factor 0.002 is 1/500, so at 250 health the bar is half width and halfway between
-		// green and red. Values above 500 give a fraction above 1.
-		healthBar.material.color = Color.Lerp (Color.green, Color.red, 1 - health *0.002f);
-		healthBar.transform.localScale = new Vector3(healthScale.x * health*0.002f, 1, 1);
+		// Health over the rider's full 750 gives a 0..1 fraction: at 375 health the bar is half
+		// width and halfway between green and red.
+		healthBar.material.color = Color.Lerp (Color.green, Color.red, 1 - health / 750f);
+		healthBar.transform.localScale = new Vector3(healthScale.x * health / 750f, 1, 1);
 		
 	}
 }

@@ -175,8 +175,10 @@ namespace Game.Tests
             Assert.Equal(7900f, rex.health);
             Assert.Equal(725f, rider.health);
             Assert.Equal(0.9875f, World.Get<Transform>("RexHealthBar").localScale.x, 4);
+            Assert.Equal(725f / 750f, World.Get<Transform>("RdrHealthBar").localScale.x, 4);
 
-            rider.health = 30;
+            // A bullet leaves the rider at exactly 10, where he takes no more hits: he dies there.
+            rider.health = 35;
             Engine.Run(0.6f);
             Hit(Bullet(), "E_Body");
             Engine.Step();
