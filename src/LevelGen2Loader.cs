@@ -58,6 +58,8 @@ public class LevelGen2Loader: MonoBehaviour
             player.transform.position = new Vector3(20, 100);
             body = GameObject.Find("M_Body").GetComponent<SpriteRenderer>();
             body.enabled = false;
+            arm = GameObject.Find("M_Arm").GetComponent<SpriteRenderer>();
+            arm.enabled = false;
             eye = GameObject.Find("eye2").GetComponent<SpriteRenderer>();
             eye.enabled = false;
             hat = GameObject.Find("M_hat").GetComponent<SpriteRenderer>();
@@ -104,12 +106,12 @@ public class LevelGen2Loader: MonoBehaviour
     }
 
     /// <summary>
-    /// Runs every frame. The minimap is switched off again each frame for as long as
-    /// "camera_minimap" exists, so it stays hidden even if something turns it back on.
+    /// Runs every frame. The minimap found with the player at Start is switched off again each
+    /// frame for as long as it exists, so it stays hidden even if something turns it back on.
     /// </summary>
     void Update()
     {
-        if (GameObject.Find("camera_minimap") != null)
+        if (minimapCamera != null)
         {
             minimapCamera.enabled = false;
             minimap.itsDataModuleMinimap.itsGlobalSettings.itsHideGUI = true;

@@ -60,6 +60,8 @@ public class LevelGen3Loader: MonoBehaviour
             player.transform.position = new Vector3(20, 100);
             body = GameObject.Find("M_Body").GetComponent<SpriteRenderer>();
             body.enabled = false;
+            arm = GameObject.Find("M_Arm").GetComponent<SpriteRenderer>();
+            arm.enabled = false;
             eye = GameObject.Find("eye2").GetComponent<SpriteRenderer>();
             eye.enabled = false;
             hat = GameObject.Find("M_hat").GetComponent<SpriteRenderer>();
@@ -104,11 +106,11 @@ public class LevelGen3Loader: MonoBehaviour
     }
 
     /// <summary>
-    /// The minimap is re-hidden each frame for as long as "camera_minimap" exists.
+    /// The minimap found with the player at Start is re-hidden each frame for as long as it exists.
     /// </summary>
     void Update()
     {
-        if (GameObject.Find("camera_minimap") != null)
+        if (minimapCamera != null)
         {
             minimapCamera.enabled = false;
             minimap.itsDataModuleMinimap.itsGlobalSettings.itsHideGUI = true;

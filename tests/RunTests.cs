@@ -94,6 +94,8 @@ namespace Game.Tests
 
             Program.Execute("click GameManager ClickedContinue");
             Assert.Equal("LevelGen2 Load", Scene());
+            // A minimap camera in the loading scene, with no player there to hide, holds nothing up.
+            new GameObject("camera_minimap").AddComponent<Camera>();
             Program.Execute("wait 3.1");
             Assert.Equal("LevelGen2", Scene());
             Pickup pick = World.Get<Pickup>("MrDoodle");
