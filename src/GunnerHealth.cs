@@ -518,7 +518,7 @@ public class GunnerHealth : MonoBehaviour {
 		GameObject.Find("GameManager").SendMessage("enemyslain");
 	}
 	public void Stop() {
-		GameObject sniper = GameObject.Find("SniperBulletSpawn");
+		GameObject sniper = GetComponentInChildren<Shootercopy>().gameObject;
 		Shootercopy sniperSpawn = sniper.GetComponent<Shootercopy>();
 		sniperSpawn.Stop();
 	}

@@ -339,9 +339,8 @@ public class SniperHealth : MonoBehaviour
 
 	public void Stop()
     {
-		// Finds the first object by this name in the scene, not necessarily the one belonging to
-		// this sniper.
-		GameObject sniperSpawn = GameObject.Find("SniperBulletSpawn");
+		// This sniper's own gun, under its turret; another sniper's keeps firing.
+		GameObject sniperSpawn = GetComponentInChildren<Shootercopy>().gameObject;
 		Shootercopy shoot = sniperSpawn.GetComponent<Shootercopy>();
 		shoot.Stop();
 	}

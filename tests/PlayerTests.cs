@@ -174,6 +174,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void J11_ADyingSniperOrGunnerStopsItsOwnGunOnly()
+        {
+            World.Fresh();
+            World.Load("Menu Load");
+            GameObject[] shooters = { Spawn("Punk/Sniper", -5, 2), Spawn("Punk/Sniper", 5, 2), Spawn("Punk/Gunner", 9, 2) };
+            Engine.Step();
+            // Their death animations' Stop event, on the second sniper and the gunner.
+            shooters[1].SendMessage("Stop");
+            shooters[2].SendMessage("Stop");
+            Program.Execute("wait 2.1");
+            int[] shots = shooters.Select(s => Object.FindObjectsOfType<Transform>().Count(t => t.name == "Shot(Clone)"
+                && Vector3.Distance(t.position, s.GetComponentInChildren<Shootercopy>().transform.position) < 1e-3f)).ToArray();
+            Assert.Equal(new[] { 1, 0, 0 }, shots);
+            Assert.Empty(Engine.Errors);
+        }
+
+        [Fact]
         public void J17_KillRewardsClimbWithTheComboAndResetOnTimeoutOrFlash()
         {
             World.Fresh();
