@@ -4,14 +4,14 @@ public class ExplosionDelete : MonoBehaviour {
     float selfDestructTimer;
     // Use this for initialization
     void Start () {
-        selfDestructTimer = Time.time + 0.62f;
+        selfDestructTimer = 0.62f;
     }
 
     // Update is called once per frame
     void Update () {
         if (selfDestructTimer > 0)
         {
-            selfDestructTimer -= Time.time;
+            selfDestructTimer -= Time.deltaTime;
         }
         // Clamping to zero lets the exact equality test below trigger.
         if (selfDestructTimer < 0)

@@ -8,7 +8,7 @@ public class ShipExplosion : MonoBehaviour {
 	void Start () {
 		// sets the self destruction timer
 
-		selfDestructTimer = Time.time + 0.62f;
+		selfDestructTimer = 0.62f;
 
 	}
 	
@@ -17,7 +17,7 @@ public class ShipExplosion : MonoBehaviour {
 		// decrements self destruction timer
 
 		if (selfDestructTimer > 0)
-			selfDestructTimer -= Time.time;
+			selfDestructTimer -= Time.deltaTime;
 		
 		// Clamping lets the exact-zero test below fire. Destroy then waits one more second.
 		if (selfDestructTimer < 0)

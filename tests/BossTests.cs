@@ -373,13 +373,15 @@ namespace Game.Tests
         [Fact]
         public void J21_ExplosionsRemoveThemselves()
         {
+            // 0.62 s from their start, then one more second, however long the game has run.
             World.Fresh();
+            Engine.Run(1.5f);
             World.Load("Alien Arena");
-            Assert.NotNull(GameObject.Find("ShipExplosion"));
             Object.Instantiate(Resources.Load("BossSoldier/BossSoldierExplosion") as GameObject);
-            Engine.Run(0.5f);
+            Engine.Run(1.5f);
+            Assert.NotNull(GameObject.Find("ShipExplosion"));
             Assert.NotNull(GameObject.Find("BossSoldierExplosion(Clone)"));
-            Engine.Run(2);
+            Engine.Run(0.2f);
             Assert.Null(GameObject.Find("ShipExplosion"));
             Assert.Null(GameObject.Find("BossSoldierExplosion(Clone)"));
             Assert.Empty(Engine.Errors);
