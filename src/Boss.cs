@@ -643,7 +643,8 @@ public class Boss : MonoBehaviour {
 	// Destroy Game Objects and Spawn Explosion
 	public void Explode() {
 		PlayerPrefs.SetInt ("Punk", 1);
-		GetComponent<AudioSource> ().PlayOneShot (explode);
+		// Played at a point, so the sound outlives the boss's own AudioSource, destroyed below.
+		AudioSource.PlayClipAtPoint (explode, transform.position);
 		// Destroy runs at the end of the frame, so transform.position below still reads the boss
 		// position.
 		Destroy (gameObject);

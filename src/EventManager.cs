@@ -28,7 +28,7 @@ public class EventManager : MonoBehaviour {
     {
         if (col.gameObject.CompareTag("Player")) //if Player hits the little pickup
         {
-            GetComponent<AudioSource>().PlayOneShot(pickup);
+            AudioSource.PlayClipAtPoint(pickup, transform.position); // outlives this object's own source
             GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().levelup();
 			Destroy (gameObject);
         }

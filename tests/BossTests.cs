@@ -140,6 +140,7 @@ namespace Game.Tests
 
             boss.gameObject.SendMessage("Explode");
             Engine.Step();
+            Assert.Contains(AudioSource.PlayedAtPoint, c => c.name == "DeathExplosion");
             Assert.Null(GameObject.Find("BossSoldier"));
             Assert.Null(GameObject.Find("BicepFollow"));
             Assert.Null(GameObject.Find("BossSoldierBar(Clone)"));

@@ -124,6 +124,7 @@ namespace Game.Tests
             Engine.Step();
             Physics2D.Trigger(loot.GetComponent<Collider2D>(), me, "OnTriggerEnter2D");
             Assert.Equal(1, ph.level);
+            Assert.Contains(AudioSource.PlayedAtPoint, c => c.name == "LevelUpPlaceholder");
             Assert.Equal("1", GameObject.FindWithTag("LevelText").GetComponent<Text>().text);
             Engine.Step();
             Assert.True(loot == null);
