@@ -150,8 +150,9 @@ public class Boss : MonoBehaviour {
 				Social.ReportProgress ("ACHIEVEMENT_ID", 100.0f, (bool success) => {
 				});
 				// Health is forced to 0 so the movement checks, which need health above 5, stay
-				// shut off.
+				// shut off; the bar is redrawn empty.
 				health = 0f;
+				UpdateHealthBar ();
 				DIE ();
 				stopFlipping = true;
 
@@ -246,9 +247,7 @@ public class Boss : MonoBehaviour {
 				bossWait = false;
 				bossAttack1 = false;
 				bossAttack2 = false;
-				// This writes the velocity back unchanged, so the boss slides on at his current
-				// speed instead of stopping.
-				GetComponent<Rigidbody2D> ().velocity = new Vector2 (GetComponent<Rigidbody2D> ().velocity.x, GetComponent<Rigidbody2D> ().velocity.y);
+				GetComponent<Rigidbody2D> ().velocity = new Vector2 (GetComponent<Rigidbody2D> ().velocity.x * 0f, GetComponent<Rigidbody2D> ().velocity.y);
 			}
 
 			// Pound Attack While Attack Checks Are Between 1 - 3
@@ -569,7 +568,7 @@ public class Boss : MonoBehaviour {
 	// Calculate Health Every Damage Taken
 	public void UpdateHealthBar(){
 		// Example: at 400 health the Lerp factor is 0.6, giving a colour 60% of the way to red,
-		// and the bar is 40% wide. Negative health makes the scale negative.
+		// and the bar is 40% wide. A hit past 0 draws a mirrored bar until the death redraws it at 0.
 		healthBar.material.color = Color.Lerp(Color.green, Color.red, 1f - health * 0.001f);
 		healthBar.transform.localScale = new Vector3 (healthScale.x * health * 0.001f, 1, 1);
 	}
