@@ -52,13 +52,13 @@ public class FireballController : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Mirrors the sprite by negating the local Euler y angle rather than the scale.
+	/// Mirrors the sprite by turning it half a turn about y rather than by the scale.
 	/// </summary>
 	private void Flip()
 	{
 		facingRight = !facingRight;
 		Vector3 theScale = transform.localEulerAngles;
-		theScale.y *= -1;
+		theScale.y += 180f;
 		transform.localEulerAngles = theScale;
 	}
 }

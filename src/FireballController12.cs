@@ -54,7 +54,7 @@ public class FireballController12 : MonoBehaviour
 	{
 		facingRight = !facingRight;
 		Vector3 theScale = transform.localEulerAngles;
-		theScale.y *= -1;
+		theScale.y += 180f;
 		transform.localEulerAngles = theScale;
 	}
 }

@@ -53,7 +53,7 @@ public class FireballController2 : MonoBehaviour
 	{
 		facingRight = !facingRight;
 		Vector3 theScale = transform.localEulerAngles;
-		theScale.y *= -1;
+		theScale.y += 180f;
 		transform.localEulerAngles = theScale;
 	}
 }

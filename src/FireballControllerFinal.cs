@@ -52,7 +52,7 @@ public class FireballControllerFinal : MonoBehaviour
 	{
 		facingRight = !facingRight;
 		Vector3 theScale = transform.localEulerAngles;
-		theScale.y *= -1;
+		theScale.y += 180f;
 		transform.localEulerAngles = theScale;
 	}
 }

@@ -38,14 +38,13 @@ public class FlipRotation : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Negating only the quaternion's x component is a raw edit of the rotation, not a mirror in
-	/// degrees.
+	/// A half turn about y mirrors the object horizontally.
 	/// </summary>
 	void Flip() 
 	{
-		//Get the local rotation of the object, negate its x component, then set it back as the local rotation.
+		//Get the local rotation of the object, turn it half a turn about y, then set it back as the local rotation.
 		Quaternion theScale = transform.localRotation;
-		theScale.x *= -1;
+		theScale *= Quaternion.Euler(0f, 180f, 0f);
 		transform.localRotation = theScale;
 	}
 }

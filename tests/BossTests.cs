@@ -389,6 +389,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void J21_ASpriteTurnsToFaceItsTargetEachTimeItCrosses()
+        {
+            World.Fresh();
+            FlipRotation sprite = new GameObject("Sprite").AddComponent<FlipRotation>();
+            sprite.target = new GameObject("Target").transform;
+            foreach (float x in new[] { -3f, 3f, -3f })
+            {
+                sprite.target.position = new Vector3(x, 0, 0);
+                Engine.Step();
+                Assert.Equal(x > 0 ? 1f : -1f, sprite.transform.right.x, 3);
+            }
+            Assert.Empty(Engine.Errors);
+        }
+
+        [Fact]
         public void J21_ParticlesTakeTheirSortingLayer()
         {
             World.Fresh();
