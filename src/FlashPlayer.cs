@@ -37,14 +37,13 @@ public class FlashPlayer : MonoBehaviour
 		float elapsedTime = 0.0f;
 		int index = 0;
 		
-		// Elapsed time only grows by one frame's delta per 0.05 s wait, so the loop lasts far
-		// longer than 1 second of real time.
+		// Elapsed time grows by each wait's own length, so the loop lasts 1 second of game time.
 		while(elapsedTime < time) 
 		{
 			// Even steps show white and odd steps clear; after each wait the colour is put back to
 			// white.
 			mat.color = colors[index % 2];
-			elapsedTime += Time.deltaTime;
+			elapsedTime += intervalTime;
 			index++;
 			yield return new WaitForSeconds(intervalTime);
 			mat.color = Color.white;
