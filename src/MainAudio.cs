@@ -7,12 +7,12 @@ public class MainAudio : MonoBehaviour
     private float vol;
 
     /// <summary>
-    /// Applies the saved master volume on load. GetFloat returns 0 when CurVol was never saved, so
-    /// the first run starts silent.
+    /// Applies the saved master volume on load. A CurVol never saved reads as full volume, so the
+    /// first run is heard.
     /// </summary>
     void Awake()
     {
-        vol = PlayerPrefs.GetFloat("CurVol");
+        vol = PlayerPrefs.GetFloat("CurVol", 1f);
 
         AudioListener.volume = vol;
         slider.value = vol;

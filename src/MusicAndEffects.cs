@@ -9,12 +9,12 @@ public class MusicAndEffects : MonoBehaviour
     private float vol2;
 
     /// <summary>
-    /// Loads the saved music and effects volumes into their sliders. Keys never saved read as 0.
+    /// Loads the saved music and effects volumes into their sliders. Keys never saved read as full volume.
     /// </summary>
     void Awake()
     {
-        vol1 = PlayerPrefs.GetFloat("CurMusVol");
-        vol2 = PlayerPrefs.GetFloat("CurEffVol");
+        vol1 = PlayerPrefs.GetFloat("CurMusVol", 1f);
+        vol2 = PlayerPrefs.GetFloat("CurEffVol", 1f);
 
 
   

@@ -10,7 +10,14 @@ namespace Game.Tests
         [Fact]
         public void J4_VolumesAreAppliedAndKeptAcrossARestart()
         {
+            // A first start, with no volume saved, is heard at full volume.
             World.Fresh();
+            Engine.Step();
+            Assert.Equal(1f, AudioListener.volume);
+            foreach (string slider in new[] { "MasterVolume", "MusicVolume", "EffectsVolume" })
+                Assert.Equal(1f, World.Get<Slider>(slider).value);
+            Assert.Equal(1f, World.Get<AudioSource>("OpeningSceneSong").volume);
+
             Program.Execute("click MasterVolume VolumeControl 0.5");
             Program.Execute("click SoundSettings VolumeControl 0.3");
             Program.Execute("click SoundSettings VolumeControl2 0.7");
