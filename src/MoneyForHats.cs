@@ -196,18 +196,18 @@ public class MoneyForHats : MonoBehaviour {
 
     /// <summary>
     /// Each ClickOn method works the same way. Money of 1000 or more buys the hat and exactly 1000
-    /// leaves 0, while less plays the NotEnough animation. Ownership is not checked here; Update
-    /// hides the button once the key is 1.
+    /// leaves 0, while less, or no ScoreManager in the scene, plays the NotEnough animation.
+    /// Ownership is not checked here; Update hides the button once the key is 1.
     /// </summary>
     public void ClickOnBandanna1()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             // The key is written before money is deducted. PlayerPrefs reaches disk on
             // PlayerPrefs.Save or a normal quit, not right away.
             PlayerPrefs.SetInt("bandanna1", 1);
             sC.money -= 1000;
-        }else if (sC.money < 1000)
+        }else if (sC == null || sC.money < 1000)
         {
             // NotEnough must exist with an Animator that has a Go trigger.
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
@@ -216,12 +216,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnBandanna2()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("bandanna2", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -229,12 +229,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnBandanna3()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("bandanna3", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -244,12 +244,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnBallcap()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("ballcap", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -258,12 +258,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnBeanie()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("beanie", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -275,12 +275,12 @@ public class MoneyForHats : MonoBehaviour {
     /// </summary>
     public void ClickOnChef()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("chief", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -288,12 +288,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnCowboy()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("cowboy", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -301,12 +301,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnCrown()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("crown", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -314,12 +314,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnGrad()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("grad", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -327,12 +327,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnHalo()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("halo", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -340,12 +340,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnHeadphones()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("headphones", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -353,12 +353,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnHelmet1()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("helmet1", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -366,12 +366,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnHelmet2()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("helmet2", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -379,12 +379,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnSanta()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("santa", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -392,12 +392,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnSombrero()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("sombrero", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -405,12 +405,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnSunHat()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("sunhat", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -418,12 +418,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnTopHat()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("tophat", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -434,12 +434,12 @@ public class MoneyForHats : MonoBehaviour {
     /// </summary>
     public void ClickOnVisor()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("vizor", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -447,12 +447,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnWizard()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("wizard", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -460,12 +460,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnSnow()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("snow", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
@@ -473,12 +473,12 @@ public class MoneyForHats : MonoBehaviour {
 
     public void ClickOnFlower()
     {
-        if (sC.money >= 1000)
+        if (sC != null && sC.money >= 1000)
         {
             PlayerPrefs.SetInt("flower", 1);
             sC.money -= 1000;
         }
-        else if (sC.money < 1000)
+        else if (sC == null || sC.money < 1000)
         {
             GameObject.Find("NotEnough").GetComponent<Animator>().SetTrigger("Go");
         }
