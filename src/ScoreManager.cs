@@ -54,7 +54,7 @@ public class ScoreManager : MonoBehaviour
     {
         Sessionkills = 0;
         CurrentScore = 0;       
-        money = 999999999;
+        money = 0;
 
         // Both objects must exist in the scene when Start runs, or Find returns null and this
         // throws. The Text may be on the object itself or on a child.

@@ -283,6 +283,8 @@ namespace Game.Tests
             }
             Assert.Empty(Engine.Errors);
 
+            // Their prices: $1000, $1000 and $3000.
+            World.Get<ScoreManager>("SpawnManager").money = 5000;
             foreach (string weapon in new[] { "Bazooka", "Shotgun", "Machinegun" })
                 Program.Execute("click PlayGui ClickOn" + weapon);
             Assert.Equal("machinegun", Equipped(doodle));
@@ -309,6 +311,8 @@ namespace Game.Tests
             ScoreManager sm = World.Get<ScoreManager>("SpawnManager");
             Animator notEnough = World.Get<Animator>("NotEnough");
             Pickup pick = World.Get<Pickup>("MrDoodle");
+            // A new run starts with no money; kills earn it.
+            Assert.Equal(0, sm.money);
             sm.money = 3500;
             Program.Execute("click PlayGui ClickOnShotgun");
             Assert.Equal(2500, sm.money);
