@@ -62,12 +62,12 @@ namespace Host
                         go.SendMessage(method, number);
                     }
                     else go.SendMessage(method);
-                    Engine.Step();
+                    Frame();
                     break;
                 case "press":
                     if (words.Length < 2) return "usage: press BUTTON";
                     CFInput.Press(words[1]);
-                    Engine.Step();
+                    Frame();
                     break;
                 case "wait":
                     float seconds;
@@ -85,6 +85,17 @@ namespace Host
                     return "commands: click OBJECT METHOD [NUMBER], press BUTTON, wait SECONDS, load SCENE, quit";
             }
             return Screen();
+        }
+
+        /// <summary>
+        /// One frame; if it brought in a scene, one more, whose Start calls come before any input, as
+        /// the engine's first frame of a scene does.
+        /// </summary>
+        static void Frame()
+        {
+            string scene = SceneManager.GetActiveScene().name;
+            Engine.Step();
+            if (SceneManager.GetActiveScene().name != scene) Engine.Step();
         }
 
         /// <summary>The active scene's name, every active, enabled Text as "name: text" and each slider's value.</summary>
