@@ -154,22 +154,22 @@ public class Continue : MonoBehaviour
 
         // Ammo is stored as a float to match how it is read back with GetFloat. Saving it with
         // SetInt would make GetFloat return the default value instead.
-        PlayerPrefs.SetFloat("RoundLauncherAmmo", (float)GameObject.Find("MrDoodle").GetComponent<Pickup>().bazookaAmmo);
-        PlayerPrefs.SetFloat("RoundShotgunAmmo", (float)GameObject.Find("MrDoodle").GetComponent<Pickup>().shotgunAmmo);
-        PlayerPrefs.SetFloat("RoundStaffAmmo", (float)GameObject.Find("MrDoodle").GetComponent<Pickup>().staffAmmo);
-        PlayerPrefs.SetFloat("RoundGranadeAmmo", (float)GameObject.Find("MrDoodle").GetComponent<Pickup>().granadeAmmo);
-        PlayerPrefs.SetFloat("RoundMachinegunAmmo", (float)GameObject.Find("MrDoodle").GetComponent<Pickup>().machinegunAmmo);
+        PlayerPrefs.SetFloat("RoundLauncherAmmo", GameObject.Find("MrDoodle").GetComponent<Pickup>().bazookaAmmo);
+        PlayerPrefs.SetFloat("RoundShotgunAmmo", GameObject.Find("MrDoodle").GetComponent<Pickup>().shotgunAmmo);
+        PlayerPrefs.SetFloat("RoundStaffAmmo", GameObject.Find("MrDoodle").GetComponent<Pickup>().staffAmmo);
+        PlayerPrefs.SetFloat("RoundGranadeAmmo", GameObject.Find("MrDoodle").GetComponent<Pickup>().granadeAmmo);
+        PlayerPrefs.SetFloat("RoundMachinegunAmmo", GameObject.Find("MrDoodle").GetComponent<Pickup>().machinegunAmmo);
 
-        PlayerPrefs.SetFloat("RoundHealth", (float)GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().health);
-        PlayerPrefs.SetFloat("RoundMaxHealth", (float)GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().maxhealth);
+        PlayerPrefs.SetFloat("RoundHealth", GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().health);
+        PlayerPrefs.SetFloat("RoundMaxHealth", GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().maxhealth);
         // The player level is cast to int because PlayerPrefs holds only int, float and string
         // values.
-        PlayerPrefs.SetInt("RoundLevelUps", (int)GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().level);
+        PlayerPrefs.SetInt("RoundLevelUps", GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().level);
 
-        PlayerPrefs.SetInt("RoundScore", (int)GameObject.Find("SpawnManager").GetComponent<ScoreManager>().CurrentScore);
-        PlayerPrefs.SetInt("RoundMoney", (int)GameObject.Find("SpawnManager").GetComponent<ScoreManager>().money);
+        PlayerPrefs.SetInt("RoundScore", GameObject.Find("SpawnManager").GetComponent<ScoreManager>().CurrentScore);
+        PlayerPrefs.SetInt("RoundMoney", GameObject.Find("SpawnManager").GetComponent<ScoreManager>().money);
         // The wave number saved here is what ClickedContinue later uses to choose the load scene.
-        PlayerPrefs.SetInt("RoundRoundNumber", (int)GameObject.Find("SpawnManager").GetComponent<SpawnManager>().waveCount);
+        PlayerPrefs.SetInt("RoundRoundNumber", GameObject.Find("SpawnManager").GetComponent<SpawnManager>().waveCount);
     }
     /// <summary>
     /// This snapshots the run into Level* keys. It reads the same sources as SetRound, so the same
@@ -184,20 +184,20 @@ public class Continue : MonoBehaviour
         PlayerPrefs.SetInt("LevelGranade", PlayerPrefs.GetInt("Granade"));
         PlayerPrefs.SetInt("LevelMachinegun", PlayerPrefs.GetInt("Machinegun"));
 
-        PlayerPrefs.SetFloat("LevelLauncherAmmo", (float)GameObject.Find("MrDoodle").GetComponent<Pickup>().bazookaAmmo);
-        PlayerPrefs.SetFloat("LevelShotgunAmmo", (float)GameObject.Find("MrDoodle").GetComponent<Pickup>().shotgunAmmo);
-        PlayerPrefs.SetFloat("LevelStaffAmmo", (float)GameObject.Find("MrDoodle").GetComponent<Pickup>().staffAmmo);
-        PlayerPrefs.SetFloat("LevelGranadeAmmo", (float)GameObject.Find("MrDoodle").GetComponent<Pickup>().granadeAmmo);
-        PlayerPrefs.SetFloat("LevelMachinegunAmmo", (float)GameObject.Find("MrDoodle").GetComponent<Pickup>().machinegunAmmo);
+        PlayerPrefs.SetFloat("LevelLauncherAmmo", GameObject.Find("MrDoodle").GetComponent<Pickup>().bazookaAmmo);
+        PlayerPrefs.SetFloat("LevelShotgunAmmo", GameObject.Find("MrDoodle").GetComponent<Pickup>().shotgunAmmo);
+        PlayerPrefs.SetFloat("LevelStaffAmmo", GameObject.Find("MrDoodle").GetComponent<Pickup>().staffAmmo);
+        PlayerPrefs.SetFloat("LevelGranadeAmmo", GameObject.Find("MrDoodle").GetComponent<Pickup>().granadeAmmo);
+        PlayerPrefs.SetFloat("LevelMachinegunAmmo", GameObject.Find("MrDoodle").GetComponent<Pickup>().machinegunAmmo);
 
-        PlayerPrefs.SetFloat("LevelHealth", (float)GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().health);
-        PlayerPrefs.SetFloat("LevelMaxHealth", (float)GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().maxhealth);
-        PlayerPrefs.SetInt("LevelLevelUps", (int)GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().level);
+        PlayerPrefs.SetFloat("LevelHealth", GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().health);
+        PlayerPrefs.SetFloat("LevelMaxHealth", GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().maxhealth);
+        PlayerPrefs.SetInt("LevelLevelUps", GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().level);
 
-        PlayerPrefs.SetInt("LevelScore", (int)GameObject.Find("SpawnManager").GetComponent<ScoreManager>().CurrentScore);
-        PlayerPrefs.SetInt("LevelMoney", (int)GameObject.Find("SpawnManager").GetComponent<ScoreManager>().money);
+        PlayerPrefs.SetInt("LevelScore", GameObject.Find("SpawnManager").GetComponent<ScoreManager>().CurrentScore);
+        PlayerPrefs.SetInt("LevelMoney", GameObject.Find("SpawnManager").GetComponent<ScoreManager>().money);
         // The level path loads a scene only when this value is 0, 5, 10, 15 or 20.
-        PlayerPrefs.SetInt("LevelRoundNumber", (int)GameObject.Find("SpawnManager").GetComponent<SpawnManager>().waveCount);
+        PlayerPrefs.SetInt("LevelRoundNumber", GameObject.Find("SpawnManager").GetComponent<SpawnManager>().waveCount);
     }
     /// <summary>
     /// This resets all progress to a fresh run. Owned weapons, both snapshots and the
