@@ -1,5 +1,5 @@
 // The host's play scenes: the run's objects, the loading screens, the four boss arenas and the way
-// back to the title. What each holds follows from the scripts (DESIGN.md, "The host").
+// back to the title. What each holds follows from the scripts.
 using System;
 using System.Reflection;
 using UnityEngine;

@@ -53,7 +53,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J12_PunkBossWaitsForItsSpawnThenWalksAndAttacks()
+        public void PunkBossWaitsForItsSpawnThenWalksAndAttacks()
         {
             Boss boss = PunkFight();
             Animator anim = boss.GetComponent<Animator>();
@@ -89,7 +89,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J12_PunkBossTakesHitsOncePerSecondAndFlashesWhenHurt()
+        public void PunkBossTakesHitsOncePerSecondAndFlashesWhenHurt()
         {
             Boss boss = PunkFight();
             boss.gameObject.SendMessage("SpawnStop");
@@ -121,7 +121,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J12_PunkBossDiesPaysExplodesAndItsPortalMovesTheRunOn()
+        public void PunkBossDiesPaysExplodesAndItsPortalMovesTheRunOn()
         {
             Boss boss = PunkFight();
             ScoreManager score = World.Get<ScoreManager>("SpawnManager");
@@ -163,7 +163,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J13_DinoRexAndRiderTakeHitsAndTheDinoDiesWithItsRider()
+        public void DinoRexAndRiderTakeHitsAndTheDinoDiesWithItsRider()
         {
             World.Fresh();
             World.Load("Dino Arena");
@@ -194,7 +194,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Rule_DinoDiesOnceThoughRexAndRiderCallDieEveryFrame()
+        public void DinoDiesOnceThoughRexAndRiderCallDieEveryFrame()
         {
             World.Fresh();
             World.Load("Dino Arena");
@@ -215,7 +215,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J14_ShipFiresInTurnsAfterItsSpawnThenDies()
+        public void ShipFiresInTurnsAfterItsSpawnThenDies()
         {
             World.Fresh();
             World.Load("Alien Arena");
@@ -254,7 +254,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J15_KingTeleportsCastsFireballsDiesAndTheRunEndsAtTheTitle()
+        public void KingTeleportsCastsFireballsDiesAndTheRunEndsAtTheTitle()
         {
             World.Fresh();
             World.Load("King Arena");
@@ -304,7 +304,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J16_MachineBossTakesBazookaAndMachineGunHitsAndDies()
+        public void MachineBossTakesBazookaAndMachineGunHitsAndDies()
         {
             World.Fresh();
             World.Load("LevelGen4");
@@ -332,7 +332,7 @@ namespace Game.Tests
             Assert.Empty(Engine.Errors);
         }
         [Fact]
-        public void J20_StreetBlocksPlayInStayOutAndStayOutAsThePlayerPasses()
+        public void StreetBlocksPlayInStayOutAndStayOutAsThePlayerPasses()
         {
             Dictionary<System.Type, string> clips = new Dictionary<System.Type, string>
             {
@@ -372,7 +372,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J21_ExplosionsRemoveThemselves()
+        public void ExplosionsRemoveThemselves()
         {
             // 0.62 s from their start, then one more second, however long the game has run.
             World.Fresh();
@@ -389,7 +389,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J21_ASpriteTurnsToFaceItsTargetEachTimeItCrosses()
+        public void ASpriteTurnsToFaceItsTargetEachTimeItCrosses()
         {
             World.Fresh();
             FlipRotation sprite = new GameObject("Sprite").AddComponent<FlipRotation>();
@@ -404,7 +404,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J21_ParticlesTakeTheirSortingLayer()
+        public void ParticlesTakeTheirSortingLayer()
         {
             World.Fresh();
             World.Load("Menu Load");
@@ -422,7 +422,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J21_ShipEngineLoopsAfterItsStartClip()
+        public void ShipEngineLoopsAfterItsStartClip()
         {
             World.Fresh();
             SceneManager.LoadScene("Alien Arena");
@@ -440,7 +440,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J21_LevelUpPickupBobsAroundWhereItStands()
+        public void LevelUpPickupBobsAroundWhereItStands()
         {
             World.Fresh();
             World.Load("Menu Load");

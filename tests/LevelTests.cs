@@ -12,7 +12,7 @@ namespace Game.Tests
         [InlineData("LevelGen3")]
         [InlineData("LevelGen4")]
         [InlineData("LevelGen5")]
-        public void J6_EachAreaIsBuiltAnchorToAnchorWithDifferentSides(string scene)
+        public void EachAreaIsBuiltAnchorToAnchorWithDifferentSides(string scene)
         {
             for (int seed = 0; seed < 6; seed++)
             {

@@ -11,7 +11,7 @@ namespace Game.Tests
     public class PlayerTests
     {
         [Fact]
-        public void J8_FireOneChainsFiveSlashesThatLungeAndResetAfterASecond()
+        public void FireOneChainsFiveSlashesThatLungeAndResetAfterASecond()
         {
             World.Fresh();
             World.Load("Menu Load");
@@ -44,7 +44,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J9_MachineGunBulletsAndRocketBlastsHurtWhatTheyHitByTag()
+        public void MachineGunBulletsAndRocketBlastsHurtWhatTheyHitByTag()
         {
             World.Fresh();
             World.Load("Menu Load");
@@ -81,7 +81,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J10_HitsByTagCostHealthWithCooldownKnockbackVoiceAndFlashAndLootLevelsUp()
+        public void HitsByTagCostHealthWithCooldownKnockbackVoiceAndFlashAndLootLevelsUp()
         {
             World.Fresh();
             World.Load("Menu Load");
@@ -132,7 +132,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J11_EachEnemyTakesRocketAndBulletDiesAndReportsItsKill()
+        public void EachEnemyTakesRocketAndBulletDiesAndReportsItsKill()
         {
             var enemies = new (string path, int reward)[]
             {
@@ -175,7 +175,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J11_ADyingSniperOrGunnerStopsItsOwnGunOnly()
+        public void ADyingSniperOrGunnerStopsItsOwnGunOnly()
         {
             World.Fresh();
             World.Load("Menu Load");
@@ -192,7 +192,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J17_KillRewardsClimbWithTheComboAndResetOnTimeoutOrFlash()
+        public void KillRewardsClimbWithTheComboAndResetOnTimeoutOrFlash()
         {
             World.Fresh();
             World.Load("Menu Load");
@@ -231,7 +231,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J18_HatsCostAThousandShowSoldAndTheShopClosesBackToTheMinimap()
+        public void HatsCostAThousandShowSoldAndTheShopClosesBackToTheMinimap()
         {
             World.Fresh();
             World.Load("Menu Load");
@@ -268,7 +268,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J9_BoughtWeaponsFillTheSlotsAndSwipesCycleThemEquippingExactlyOne()
+        public void BoughtWeaponsFillTheSlotsAndSwipesCycleThemEquippingExactlyOne()
         {
             World.Fresh();
             World.Load("Menu Load");
@@ -304,7 +304,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J18_AWeaponBoughtGoesIntoHandAndIsRefusedTwiceOrWithoutTheMoney()
+        public void AWeaponBoughtGoesIntoHandAndIsRefusedTwiceOrWithoutTheMoney()
         {
             World.Fresh();
             World.Load("Menu Load");

@@ -38,7 +38,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J1_ContinueButtonHiddenUntilAFirstNewGame()
+        public void ContinueButtonHiddenUntilAFirstNewGame()
         {
             World.Fresh();
             Assert.Equal("Opening Scene", Scene());
@@ -54,7 +54,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J2_NewGameWipesWeaponsSnapshotsAndKills()
+        public void NewGameWipesWeaponsSnapshotsAndKills()
         {
             World.Fresh();
             foreach (string key in new[] { "Shotgun", "RoundLauncher", "LevelStaff", "RoundRoundNumber", "LevelScore", "PunkRoundDead", "DinoRoundDead", "DeathPenalty" })
@@ -78,7 +78,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J3_ContinueRestoresTheRoundSnapshotInItsArea()
+        public void ContinueRestoresTheRoundSnapshotInItsArea()
         {
             World.Fresh();
             PlayerPrefs.SetInt("FirstTime", 1);
@@ -112,7 +112,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J3_ContinueDieRestartAndContinueAgainRestartsTheLevelOfTheDeathSaveWithItsWeapons()
+        public void ContinueDieRestartAndContinueAgainRestartsTheLevelOfTheDeathSaveWithItsWeapons()
         {
             // A save at wave 7 whose area began at wave 5.
             World.Fresh();
@@ -161,7 +161,7 @@ namespace Game.Tests
         [InlineData(9, "LevelGen2", "SpaceshipTeleport(Clone)", "Alien Arena")]
         [InlineData(14, "LevelGen3", "DinoTeleport(Clone)", "Dino Arena")]
         [InlineData(24, "LevelGen5", "KingFightStart(Clone)", "King Arena")]
-        public void J5_ABossTeleportHidesTheRunAndOpensItsArenaAfter3SecondsWithThePlayerBack(int wave, string level, string teleport, string arena)
+        public void ABossTeleportHidesTheRunAndOpensItsArenaAfter3SecondsWithThePlayerBack(int wave, string level, string teleport, string arena)
         {
             ContinueAt(wave, level);
             Engine.Run(0.5f);
@@ -191,7 +191,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J7_FirstWaveSpawnsWithSmokeAndSoundAndItsKillsStartTheNext()
+        public void FirstWaveSpawnsWithSmokeAndSoundAndItsKillsStartTheNext()
         {
             World.Fresh();
             Program.Execute("click NewGame Click");
@@ -218,7 +218,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J19_BackToTitleRemovesTheRunAndRestartsTime()
+        public void BackToTitleRemovesTheRunAndRestartsTime()
         {
             World.Fresh();
             Program.Execute("click NewGame Click");
@@ -283,7 +283,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J7_LastWaveBringsTheMinibossThenThePunkBossAndHisPortalLoadsTheNextArea()
+        public void LastWaveBringsTheMinibossThenThePunkBossAndHisPortalLoadsTheNextArea()
         {
             ContinueAt(4, "Menu Load");
             Engine.Run(0.5f);

@@ -8,7 +8,7 @@ namespace Game.Tests
     public class TitleTests
     {
         [Fact]
-        public void J4_VolumesAreAppliedAndKeptAcrossARestart()
+        public void VolumesAreAppliedAndKeptAcrossARestart()
         {
             // A first start, with no volume saved, is heard at full volume.
             World.Fresh();
