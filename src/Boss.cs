@@ -87,7 +87,7 @@ public class Boss : MonoBehaviour {
 		target = GameObject.FindGameObjectWithTag("Player").transform;
 		player = target.GetComponent<Player>();
 		ui_healthBar = Resources.Load("HealthBars/BossSoldierBar") as GameObject;
-		newHealthbar = Instantiate (ui_healthBar) as GameObject;
+		newHealthbar = Instantiate (ui_healthBar);
 		newHealthbar.transform.position = transform.position;
 		// Looks the bar up by its clone name, so a second boss bar in the scene could be found
 		// instead of the one just made.
@@ -651,7 +651,7 @@ public class Boss : MonoBehaviour {
 		Destroy (GameObject.Find ("ForearmFollow"));
 		Destroy (newHealthbar);
 		GameObject boom;
-		boom = Instantiate(explosion) as GameObject;
+		boom = Instantiate(explosion);
 		boom.transform.position = transform.position;
 		// The return portal appears at ExitDoorSpawn, which Start must have found in the scene.
 		Instantiate(levelbackport, exitDoor.position, exitDoor.rotation);

@@ -86,7 +86,7 @@ public class Buy : MonoBehaviour {
 	// the one Continue copies into its snapshots.
 	void Give (string key, string path, ref GameObject held) {
 		PlayerPrefs.SetInt (key, 1);
-		GameObject weapon = Instantiate (Resources.Load (path) as GameObject) as GameObject;
+		GameObject weapon = Instantiate (Resources.Load (path) as GameObject);
 		held = weapon;
 		weapon.transform.parent = GameObject.Find ("M_Arm").transform;
 		weapon.GetComponent<Collider2D> ().enabled = false;

@@ -162,7 +162,7 @@ public class Continue : MonoBehaviour
 
         PlayerPrefs.SetFloat("RoundHealth", GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().health);
         PlayerPrefs.SetFloat("RoundMaxHealth", GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().maxhealth);
-        // The player level is cast to int because PlayerPrefs holds only int, float and string
+        // The player level is saved as an int: PlayerPrefs holds only int, float and string
         // values.
         PlayerPrefs.SetInt("RoundLevelUps", GameObject.Find("MrDoodle").GetComponent<PlayerHealth>().level);
 
@@ -342,7 +342,7 @@ public class Continue : MonoBehaviour
             GameObject.Find("PlayGui").GetComponent<Buy>().bazookaBought = true;
             // A fresh instance is made on every restore. Call this only once per scene load, or
             // the player gets duplicate weapon objects and an extra swipe count for each weapon.
-            GameObject instBazooka = Instantiate(rocket) as GameObject;
+            GameObject instBazooka = Instantiate(rocket);
             pH.theLauncher = instBazooka;
             // The weapon is parented to the arm bone so that it follows the player's animation.
             // The local transform values set below only have meaning relative to that parent.
@@ -443,7 +443,7 @@ public class Continue : MonoBehaviour
         {
             pH.swipes += 1;
             GameObject.Find("PlayGui").GetComponent<Buy>().shotgunBought = true;
-            GameObject instShotgun = Instantiate(shotgun) as GameObject;
+            GameObject instShotgun = Instantiate(shotgun);
             pH.theShotgun = instShotgun;
             instShotgun.transform.parent = GameObject.Find("M_Arm").transform;
             pick.shotgun = true;
@@ -524,7 +524,7 @@ public class Continue : MonoBehaviour
         {
             pH.swipes += 1;
             GameObject.Find("PlayGui").GetComponent<Buy>().staffBought = true;
-            GameObject instStaff = Instantiate(staff) as GameObject;
+            GameObject instStaff = Instantiate(staff);
             pH.theStaff = instStaff;
             instStaff.transform.parent = GameObject.Find("M_Arm").transform;
             pick.staff = true;
@@ -605,7 +605,7 @@ public class Continue : MonoBehaviour
         {
             pH.swipes += 1;
             GameObject.Find("PlayGui").GetComponent<Buy>().machinegunBought = true;
-            GameObject instMachinegun = Instantiate(machinegun) as GameObject;
+            GameObject instMachinegun = Instantiate(machinegun);
             pH.theMachinegun = instMachinegun;
             instMachinegun.transform.parent = GameObject.Find("M_Arm").transform;
             pick.machinegun = true;
@@ -688,7 +688,7 @@ public class Continue : MonoBehaviour
         {
             pH.swipes += 1;
             GameObject.Find("PlayGui").GetComponent<Buy>().boomerangBought = true;
-            GameObject instBoomerang = Instantiate(boomerang) as GameObject;
+            GameObject instBoomerang = Instantiate(boomerang);
             pH.theBoomerang = instBoomerang;
             instBoomerang.transform.parent = GameObject.Find("M_Arm").transform;
             instBoomerang.gameObject.GetComponent<Collider2D>().enabled = false;
@@ -767,7 +767,7 @@ public class Continue : MonoBehaviour
         {
             pH.swipes += 1;
             GameObject.Find("PlayGui").GetComponent<Buy>().granadeBought = true;
-            GameObject instGranade = Instantiate(granade) as GameObject;
+            GameObject instGranade = Instantiate(granade);
             pH.theGranade = instGranade;
             instGranade.transform.parent = GameObject.Find("M_Arm").transform;
             pick.granade = true;
@@ -890,7 +890,7 @@ public class Continue : MonoBehaviour
         {
             pH.swipes += 1;
             GameObject.Find("PlayGui").GetComponent<Buy>().bazookaBought = true;
-            GameObject instBazooka = Instantiate(rocket) as GameObject;
+            GameObject instBazooka = Instantiate(rocket);
             pH.theLauncher = instBazooka;
             instBazooka.transform.parent = GameObject.Find("M_Arm").transform;
             pick.bazooka = true;
@@ -971,7 +971,7 @@ public class Continue : MonoBehaviour
         {
             pH.swipes += 1;
             GameObject.Find("PlayGui").GetComponent<Buy>().shotgunBought = true;
-            GameObject instShotgun = Instantiate(shotgun) as GameObject;
+            GameObject instShotgun = Instantiate(shotgun);
             pH.theShotgun = instShotgun;
             instShotgun.transform.parent = GameObject.Find("M_Arm").transform;
             pick.shotgun = true;
@@ -1052,7 +1052,7 @@ public class Continue : MonoBehaviour
         {
             pH.swipes += 1;
             GameObject.Find("PlayGui").GetComponent<Buy>().staffBought = true;
-            GameObject instStaff = Instantiate(staff) as GameObject;
+            GameObject instStaff = Instantiate(staff);
             pH.theStaff = instStaff;
             instStaff.transform.parent = GameObject.Find("M_Arm").transform;
             pick.staff = true;
@@ -1133,7 +1133,7 @@ public class Continue : MonoBehaviour
         {
             pH.swipes += 1;
             GameObject.Find("PlayGui").GetComponent<Buy>().machinegunBought = true;
-            GameObject instMachinegun = Instantiate(machinegun) as GameObject;
+            GameObject instMachinegun = Instantiate(machinegun);
             pH.theMachinegun = instMachinegun;
             instMachinegun.transform.parent = GameObject.Find("M_Arm").transform;
             pick.machinegun = true;
@@ -1214,7 +1214,7 @@ public class Continue : MonoBehaviour
         {
             pH.swipes += 1;
             GameObject.Find("PlayGui").GetComponent<Buy>().boomerangBought = true;
-            GameObject instBoomerang = Instantiate(boomerang) as GameObject;
+            GameObject instBoomerang = Instantiate(boomerang);
             pH.theBoomerang = instBoomerang;
             instBoomerang.transform.parent = GameObject.Find("M_Arm").transform;
             instBoomerang.gameObject.GetComponent<Collider2D>().enabled = false;
@@ -1293,7 +1293,7 @@ public class Continue : MonoBehaviour
         {
             pH.swipes += 1;
             GameObject.Find("PlayGui").GetComponent<Buy>().granadeBought = true;
-            GameObject instGranade = Instantiate(granade) as GameObject;
+            GameObject instGranade = Instantiate(granade);
             pH.theGranade = instGranade;
             instGranade.transform.parent = GameObject.Find("M_Arm").transform;
             pick.granade = true;

@@ -35,7 +35,7 @@ public class DinoHealthScript : MonoBehaviour {
 	/// </summary>
 	void Start(){
 		hB = Resources.Load("HealthBars/RexBar") as GameObject;
-		newHealthbar = Instantiate(hB) as GameObject;
+		newHealthbar = Instantiate(hB);
 		healthBar = GameObject.Find("RexHealthBar").GetComponent<SpriteRenderer>();
 		// The starting scale is captured once and used as the full-width reference for every later
 		// redraw.

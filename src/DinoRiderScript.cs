@@ -27,7 +27,7 @@ public class DinoRiderScript : MonoBehaviour {
 
 	void Start(){
 		hB = Resources.Load("HealthBars/RdrBar") as GameObject;
-		newHealthbar2 = Instantiate(hB) as GameObject;
+		newHealthbar2 = Instantiate(hB);
 		// "RdrHealthBar" must exist in the scene once the "RdrBar" prefab is instantiated, or
 		// GetComponent fails here.
 		healthBar = GameObject.Find("RdrHealthBar").GetComponent<SpriteRenderer>();

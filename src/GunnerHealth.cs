@@ -298,7 +298,7 @@ public class GunnerHealth : MonoBehaviour {
 			health -= rocketDamage;
 
 			// FireBurn effect, parented so it follows the enemy.
-			GameObject ins = Instantiate(particles[1], transform.position, Quaternion.identity) as GameObject;
+			GameObject ins = Instantiate(particles[1], transform.position, Quaternion.identity);
 			ins.transform.parent = transform;
 
 			// Random.Range with int bounds leaves out the upper bound, so the index runs from 0 to
@@ -324,7 +324,7 @@ public class GunnerHealth : MonoBehaviour {
 			hit = true;
 			hitTimer = 0.5f;
 
-			GameObject ins = Instantiate(particles[0], transform.position, Quaternion.identity) as GameObject;
+			GameObject ins = Instantiate(particles[0], transform.position, Quaternion.identity);
 			ins.transform.parent = transform;
 			
 			health -= swordDamageAmount;
@@ -350,7 +350,7 @@ public class GunnerHealth : MonoBehaviour {
 	public void TakeBoomerangDamage(Transform boomerang) {
 
 		// Stunned effect.
-		GameObject ins = Instantiate(particles[2], transform.position, Quaternion.identity) as GameObject;
+		GameObject ins = Instantiate(particles[2], transform.position, Quaternion.identity);
 		ins.transform.parent = transform;
 
 		ranged = true;
@@ -376,7 +376,7 @@ public class GunnerHealth : MonoBehaviour {
 			hitTimer = 0.5f;
 			health -= staffDamageAmount;
 
-			GameObject ins = Instantiate(particles[1], transform.position, Quaternion.identity) as GameObject;
+			GameObject ins = Instantiate(particles[1], transform.position, Quaternion.identity);
 			ins.transform.parent = transform;
 
 			int randSound = Random.Range(0, ouchClips.Length);
@@ -398,7 +398,7 @@ public class GunnerHealth : MonoBehaviour {
 			hit = true;
 			hitTimer = 0.5f;
 
-			GameObject ins = Instantiate(particles[1], transform.position, Quaternion.identity) as GameObject;
+			GameObject ins = Instantiate(particles[1], transform.position, Quaternion.identity);
 			ins.transform.parent = transform;
 			
 			health -= granadeDamageAmount;
@@ -423,39 +423,39 @@ public class GunnerHealth : MonoBehaviour {
 
 	////////////////////////////////////////////////////POINTS/////////////////////////////////////////////
 	public void X2() {
-		GameObject x2Ins = Instantiate(x2 , transform.position, transform.rotation) as GameObject;
+		GameObject x2Ins = Instantiate(x2 , transform.position, transform.rotation);
 		sM.x2 = false;
 	}
 	public void X3() {
-		GameObject x3Ins = Instantiate(x3, transform.position, transform.rotation) as GameObject;
+		GameObject x3Ins = Instantiate(x3, transform.position, transform.rotation);
 		sM.x3 = false;
 	}
 	public void X4() {
-		GameObject x4Ins = Instantiate(x4, transform.position, transform.rotation) as GameObject;
+		GameObject x4Ins = Instantiate(x4, transform.position, transform.rotation);
 		sM.x4 = false;
 	}
 	public void X5() {
-		GameObject x5Ins = Instantiate(x5, transform.position, transform.rotation) as GameObject;
+		GameObject x5Ins = Instantiate(x5, transform.position, transform.rotation);
 		sM.x5 = false;
 	}
 	public void X6() {
-		GameObject x6Ins = Instantiate(x6, transform.position, transform.rotation) as GameObject;
+		GameObject x6Ins = Instantiate(x6, transform.position, transform.rotation);
 		sM.x6 = false;
 	}
 	public void X7() {
-		GameObject x7Ins = Instantiate(x7, transform.position, transform.rotation) as GameObject;
+		GameObject x7Ins = Instantiate(x7, transform.position, transform.rotation);
 		sM.x7 = false;
 	}
 	public void X8() {
-		GameObject x8Ins = Instantiate(x8, transform.position, transform.rotation) as GameObject;
+		GameObject x8Ins = Instantiate(x8, transform.position, transform.rotation);
 		sM.x8 = false;
 	}
 	public void X9() {
-		GameObject x9Ins = Instantiate(x9, transform.position, transform.rotation) as GameObject;
+		GameObject x9Ins = Instantiate(x9, transform.position, transform.rotation);
 		sM.x9 = false;
 	}
 	public void X10() {
-		GameObject x10Ins = Instantiate(x10, transform.position, transform.rotation) as GameObject;
+		GameObject x10Ins = Instantiate(x10, transform.position, transform.rotation);
 		sM.x10 = false;
 	}
 	/// <summary>

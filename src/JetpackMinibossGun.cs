@@ -22,7 +22,7 @@ public class JetpackMinibossGun : MonoBehaviour {
 	}
 	
 	public void Shoot() {
-		GameObject missile = Instantiate(shot, transform.position, transform.rotation) as GameObject;
+		GameObject missile = Instantiate(shot, transform.position, transform.rotation);
 		// This vector runs from player to missile, so the negated force pushes the missile toward
 		// the player.
 		Vector2 direction = missile.GetComponent<Rigidbody2D> ().transform.position - target.transform.position;

@@ -26,7 +26,7 @@ public class LevelGenerator : MonoBehaviour
 	{
 		starterBlocks = Resources.Load("LevelPrefabs/Starter/FieldStarter") as GameObject;
 		starter = GameObject.Find ("Starter");
-		homeBlock = Instantiate (starterBlocks, starter.transform.position, Quaternion.identity) as GameObject;
+		homeBlock = Instantiate (starterBlocks, starter.transform.position, Quaternion.identity);
 	
 		// The left and right picks are drawn from this list. Each must have child 0 and child 1
 		// anchor points, because placement reads both.
@@ -60,7 +60,7 @@ public class LevelGenerator : MonoBehaviour
 		levelChosen = LevelBlocks [levelIndex];
 		// Removing the pick keeps the right side from reusing this prefab.
 		LevelBlocks.RemoveAt (levelIndex);
-		leftBlock = Instantiate (levelChosen, homeBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		leftBlock = Instantiate (levelChosen, homeBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = leftBlock.transform.GetChild (1).transform.position - homeBlock.transform.GetChild (0).transform.position;
 		leftBlock.transform.position -= v3;
 	}
@@ -69,14 +69,14 @@ public class LevelGenerator : MonoBehaviour
 	{
 		// Picks an index below levelIndex in the shrunk list. When levelIndex is 0,
 		// Random.Range(0, 0) returns 0.
-		rightBlock = Instantiate (LevelBlocks [Random.Range (0, levelIndex)], homeBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		rightBlock = Instantiate (LevelBlocks [Random.Range (0, levelIndex)], homeBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = homeBlock.transform.GetChild (1).transform.position - rightBlock.transform.GetChild (0).transform.position;
 		rightBlock.transform.position += v3;
 	}
 
 	void BuildRightBlockOne()
 	{
-		rightBlockOne = Instantiate (wallRight, rightBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		rightBlockOne = Instantiate (wallRight, rightBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = rightBlock.transform.GetChild (1).transform.position - rightBlockOne.transform.GetChild (0).transform.position;
 		rightBlockOne.transform.position += v3;
 	}
@@ -86,7 +86,7 @@ public class LevelGenerator : MonoBehaviour
 	/// </summary>
 	void BuildLeftBlockOne()
 	{
-		leftBlockOne = Instantiate (wallLeft, leftBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		leftBlockOne = Instantiate (wallLeft, leftBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = leftBlockOne.transform.GetChild (1).transform.position - leftBlock.transform.GetChild (0).transform.position;
 		leftBlockOne.transform.position -= v3;
 	}

@@ -25,7 +25,7 @@ public class LevelGenerator2 : MonoBehaviour
 	{
 		starterBlocks = Resources.Load("LevelPrefabs/Starter/StreetzStarterNight") as GameObject;
 		starter = GameObject.Find ("Starter");
-		homeBlock = Instantiate (starterBlocks, starter.transform.position, Quaternion.identity) as GameObject;
+		homeBlock = Instantiate (starterBlocks, starter.transform.position, Quaternion.identity);
 	
 		// This list loses one entry per run in BuildLeft. Every prefab needs child 0 and child 1
 		// anchors.
@@ -55,7 +55,7 @@ public class LevelGenerator2 : MonoBehaviour
 		levelIndex = Random.Range (0, LevelBlocks2.Count);
 		levelChosen = LevelBlocks2 [levelIndex];
 		LevelBlocks2.RemoveAt (levelIndex);
-		leftBlock = Instantiate (levelChosen, homeBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		leftBlock = Instantiate (levelChosen, homeBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		// This is the offset from the left block's child 1 to the starter's child 0. Subtracting
 		// it joins the two. For example, an offset of (8, 0, 0) moves the block 8 units left.
 		Vector3 v3 = leftBlock.transform.GetChild (1).transform.position - homeBlock.transform.GetChild (0).transform.position;
@@ -66,7 +66,7 @@ public class LevelGenerator2 : MonoBehaviour
 	{
 		// The index is limited to below levelIndex in the list after removal. A levelIndex of 0
 		// yields index 0.
-		rightBlock = Instantiate (LevelBlocks2 [Random.Range (0, levelIndex)], homeBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		rightBlock = Instantiate (LevelBlocks2 [Random.Range (0, levelIndex)], homeBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = homeBlock.transform.GetChild (1).transform.position - rightBlock.transform.GetChild (0).transform.position;
 		rightBlock.transform.position += v3;
 	}
@@ -75,14 +75,14 @@ public class LevelGenerator2 : MonoBehaviour
 	{
 		// The wall spawns at the right block's far anchor, then shifts so its child 0 meets that
 		// anchor.
-		rightBlockOne = Instantiate (wallRight, rightBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		rightBlockOne = Instantiate (wallRight, rightBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = rightBlock.transform.GetChild (1).transform.position - rightBlockOne.transform.GetChild (0).transform.position;
 		rightBlockOne.transform.position += v3;
 	}
 
 	void BuildLeftBlockOne()
 	{
-		leftBlockOne = Instantiate (wallLeft, leftBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		leftBlockOne = Instantiate (wallLeft, leftBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = leftBlockOne.transform.GetChild (1).transform.position - leftBlock.transform.GetChild (0).transform.position;
 		leftBlockOne.transform.position -= v3;
 	}

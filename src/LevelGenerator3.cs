@@ -32,7 +32,7 @@ public class LevelGenerator3 : MonoBehaviour
 	{
 		starterBlocks = Resources.Load("LevelPrefabs/Starter/CastleStarter") as GameObject;
 		starter = GameObject.Find ("Starter");
-		homeBlock = Instantiate (starterBlocks, starter.transform.position, Quaternion.identity) as GameObject;
+		homeBlock = Instantiate (starterBlocks, starter.transform.position, Quaternion.identity);
 
 		// The inner ring pool. BuildLeft removes one entry from it, and BuildRight draws from what
 		// remains.
@@ -78,7 +78,7 @@ public class LevelGenerator3 : MonoBehaviour
 		levelIndex = Random.Range (0, LevelBlocks3.Count);
 		levelChosen = LevelBlocks3 [levelIndex];
 		LevelBlocks3.RemoveAt (levelIndex);
-		leftBlock = Instantiate (levelChosen, homeBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		leftBlock = Instantiate (levelChosen, homeBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = leftBlock.transform.GetChild (1).transform.position - homeBlock.transform.GetChild (0).transform.position;
 		leftBlock.transform.position -= v3;
 	}
@@ -87,7 +87,7 @@ public class LevelGenerator3 : MonoBehaviour
 	{
 		// Picks an index below levelIndex from the shrunk mini-boss list. When levelIndex is 0,
 		// Random.Range(0, 0) gives 0.
-		rightBlock = Instantiate (LevelBlocks3 [Random.Range (0, levelIndex)], homeBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		rightBlock = Instantiate (LevelBlocks3 [Random.Range (0, levelIndex)], homeBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = homeBlock.transform.GetChild (1).transform.position - rightBlock.transform.GetChild (0).transform.position;
 		rightBlock.transform.position += v3;
 	}
@@ -99,7 +99,7 @@ public class LevelGenerator3 : MonoBehaviour
 		levelIndex2 = Random.Range (0, LevelBlocks4.Count);
 		levelChosen2 = LevelBlocks4 [levelIndex2];
 		LevelBlocks4.RemoveAt (levelIndex2);
-		leftBlockOne = Instantiate (levelChosen2, leftBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		leftBlockOne = Instantiate (levelChosen2, leftBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		// This aligns the medium block's child 1 with the mini-boss block's child 0, so the medium
 		// block sits flush to the left.
 		Vector3 v3 = leftBlockOne.transform.GetChild (1).transform.position - leftBlock.transform.GetChild (0).transform.position;
@@ -110,7 +110,7 @@ public class LevelGenerator3 : MonoBehaviour
 	void BuildRightBlockOne()
 	{
 		// Bounded by levelIndex2 from BuildLeftBlockOne, so that call must run first.
-		rightBlockOne = Instantiate (LevelBlocks4 [Random.Range (0, levelIndex2)], rightBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		rightBlockOne = Instantiate (LevelBlocks4 [Random.Range (0, levelIndex2)], rightBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = rightBlock.transform.GetChild (1).transform.position - rightBlockOne.transform.GetChild (0).transform.position;
 		rightBlockOne.transform.position += v3;
 	}
@@ -119,14 +119,14 @@ public class LevelGenerator3 : MonoBehaviour
 	{
 		// The wall attaches to the medium block, not the mini-boss, because the medium block is
 		// now the outermost.
-		leftBlockTwo = Instantiate (wallLeft, leftBlockOne.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		leftBlockTwo = Instantiate (wallLeft, leftBlockOne.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = leftBlockTwo.transform.GetChild (1).transform.position - leftBlockOne.transform.GetChild (0).transform.position;
 		leftBlockTwo.transform.position -= v3;
 	}
 
 	void BuildRightBlockTwo()
 	{
-		rightBlockTwo = Instantiate (wallRight, rightBlockOne.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		rightBlockTwo = Instantiate (wallRight, rightBlockOne.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = rightBlockOne.transform.GetChild (1).transform.position - rightBlockTwo.transform.GetChild (0).transform.position;
 		rightBlockTwo.transform.position += v3;
 	}

@@ -25,7 +25,7 @@ public class LevelGenerator4 : MonoBehaviour
 	{
 		starterBlocks = Resources.Load("LevelPrefabs/Starter/CastleStarter") as GameObject;
 		starter = GameObject.Find ("Starter");
-		homeBlock = Instantiate (starterBlocks, starter.transform.position, Quaternion.identity) as GameObject;
+		homeBlock = Instantiate (starterBlocks, starter.transform.position, Quaternion.identity);
 	
 		// Each massive prefab needs child 0 and child 1 anchors. BuildLeft removes its pick from
 		// this list before BuildRight chooses.
@@ -55,7 +55,7 @@ public class LevelGenerator4 : MonoBehaviour
 		levelIndex = Random.Range (0, LevelBlocks5.Count);
 		levelChosen = LevelBlocks5 [levelIndex];
 		LevelBlocks5.RemoveAt (levelIndex);
-		leftBlock = Instantiate (levelChosen, homeBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		leftBlock = Instantiate (levelChosen, homeBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		// Subtracting this offset moves the left block's child 1 onto the starter's child 0. For
 		// example, child 1 at x=30 and child 0 at x=0 gives a shift of -30.
 		Vector3 v3 = leftBlock.transform.GetChild (1).transform.position - homeBlock.transform.GetChild (0).transform.position;
@@ -66,7 +66,7 @@ public class LevelGenerator4 : MonoBehaviour
 	{
 		// Chooses from indices below levelIndex in the list after removal. When levelIndex is 0,
 		// this returns index 0.
-		rightBlock = Instantiate (LevelBlocks5 [Random.Range (0, levelIndex)], homeBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		rightBlock = Instantiate (LevelBlocks5 [Random.Range (0, levelIndex)], homeBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = homeBlock.transform.GetChild (1).transform.position - rightBlock.transform.GetChild (0).transform.position;
 		rightBlock.transform.position += v3;
 	}
@@ -75,14 +75,14 @@ public class LevelGenerator4 : MonoBehaviour
 	{
 		// The right wall's child 0 is snapped onto the right block's child 1, closing off that
 		// end.
-		rightBlockOne = Instantiate (wallRight, rightBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		rightBlockOne = Instantiate (wallRight, rightBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = rightBlock.transform.GetChild (1).transform.position - rightBlockOne.transform.GetChild (0).transform.position;
 		rightBlockOne.transform.position += v3;
 	}
 
 	void BuildLeftBlockOne()
 	{
-		leftBlockOne = Instantiate (wallLeft, leftBlock.transform.GetChild (1).transform.position, Quaternion.identity) as GameObject;
+		leftBlockOne = Instantiate (wallLeft, leftBlock.transform.GetChild (1).transform.position, Quaternion.identity);
 		Vector3 v3 = leftBlockOne.transform.GetChild (1).transform.position - leftBlock.transform.GetChild (0).transform.position;
 		leftBlockOne.transform.position -= v3;
 	}

@@ -40,7 +40,7 @@ public class LevelGenorator5 : MonoBehaviour {
 
         starter = GameObject.Find("Starter");
 
-        homeBlock = Instantiate(starterBlocks, starter.transform.position, Quaternion.identity) as GameObject;
+        homeBlock = Instantiate(starterBlocks, starter.transform.position, Quaternion.identity);
 
         LevelBlocks6 = new List<GameObject>();
 
@@ -95,7 +95,7 @@ public class LevelGenorator5 : MonoBehaviour {
         LevelBlocks6.RemoveAt(levelIndex);
 
        
-        leftBlock = Instantiate(levelChosen, homeBlock.transform.GetChild(1).transform.position, Quaternion.identity) as GameObject;
+        leftBlock = Instantiate(levelChosen, homeBlock.transform.GetChild(1).transform.position, Quaternion.identity);
 
         // Moving the block by this offset puts its child 1 exactly on the starter's child 0; for
         // example, child 1 at (10, 0) and starter child 0 at (4, 0) gives an offset of (6, 0), so
@@ -116,7 +116,7 @@ public class LevelGenorator5 : MonoBehaviour {
 
         // The right pick is limited to indices below the left pick's old index in the shortened
         // list; if the left pick was index 0, Range(0, 0) returns 0.
-        rightBlock = Instantiate(LevelBlocks6[Random.Range(0, levelIndex)], homeBlock.transform.GetChild(1).transform.position, Quaternion.identity) as GameObject;
+        rightBlock = Instantiate(LevelBlocks6[Random.Range(0, levelIndex)], homeBlock.transform.GetChild(1).transform.position, Quaternion.identity);
 
         // Moving the block by this offset puts its child 0 exactly on the starter's child 1.
         Vector3 posDif = homeBlock.transform.GetChild(1).transform.position - rightBlock.transform.GetChild(0).transform.position;
@@ -139,7 +139,7 @@ public class LevelGenorator5 : MonoBehaviour {
         LevelBlocks7.RemoveAt(levelIndex2);
 
         // Child 1 of the new block is snapped onto child 0 of the left miniboss block.
-        leftBlockOne = Instantiate(levelChosen2, leftBlock.transform.GetChild(1).transform.position, Quaternion.identity) as GameObject;
+        leftBlockOne = Instantiate(levelChosen2, leftBlock.transform.GetChild(1).transform.position, Quaternion.identity);
 
         Vector3 posDif = leftBlockOne.transform.GetChild(1).transform.position - leftBlock.transform.GetChild(0).transform.position;
 
@@ -156,7 +156,7 @@ public class LevelGenorator5 : MonoBehaviour {
 
         // The right massive pick is limited to indices below the left pick's index, as in
         // BuildRight.
-        rightBlockOne = Instantiate(LevelBlocks7[Random.Range(0, levelIndex2)], rightBlock.transform.GetChild(1).transform.position, Quaternion.identity) as GameObject;
+        rightBlockOne = Instantiate(LevelBlocks7[Random.Range(0, levelIndex2)], rightBlock.transform.GetChild(1).transform.position, Quaternion.identity);
 
         // Child 0 of the new block is snapped onto child 1 of the right miniboss block.
         Vector3 posDif = rightBlock.transform.GetChild(1).transform.position - rightBlockOne.transform.GetChild(0).transform.position;
@@ -169,7 +169,7 @@ public class LevelGenorator5 : MonoBehaviour {
     void BuildLeftBlockTwo()
     {
         // The left wall closes the outer end of the left massive block.
-        leftBlockTwo = Instantiate(wallLeft, leftBlockOne.transform.GetChild(1).transform.position, Quaternion.identity) as GameObject;
+        leftBlockTwo = Instantiate(wallLeft, leftBlockOne.transform.GetChild(1).transform.position, Quaternion.identity);
 
         Vector3 posDif = leftBlockTwo.transform.GetChild(1).transform.position - leftBlockOne.transform.GetChild(0).transform.position;
 
@@ -180,7 +180,7 @@ public class LevelGenorator5 : MonoBehaviour {
     void BuildRightBlockTwo()
     {
         // The right wall closes the outer end of the right massive block.
-        rightBlockTwo = Instantiate(wallRight, rightBlockOne.transform.GetChild(1).transform.position, Quaternion.identity) as GameObject;
+        rightBlockTwo = Instantiate(wallRight, rightBlockOne.transform.GetChild(1).transform.position, Quaternion.identity);
 
         Vector3 posDif = rightBlockOne.transform.GetChild(1).transform.position - rightBlockTwo.transform.GetChild(0).transform.position;
 

@@ -64,7 +64,7 @@ public class MachineBoss : MonoBehaviour {
 		GameObject.Find ("SpawnManager").SendMessage ("bosskill");
 		GameObject.Find ("GameManager").SendMessage ("enemyslain");
 		GameObject boom;
-		boom = Instantiate(explosion) as GameObject;
+		boom = Instantiate(explosion);
 		boom.transform.position = transform.position;
 		Instantiate(levelbackport, transform.position, transform.rotation);
 		Destroy (gameObject);

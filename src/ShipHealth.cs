@@ -68,7 +68,7 @@ public class ShipHealth : MonoBehaviour
         PlayerPrefs.SetInt("AlianRoundDead", 1);
         GameObject.Find("SpawnManager").SendMessage("bosskill");
         GameObject.Find("GameManager").SendMessage("enemyslain");
-        GameObject boom = Instantiate(explosion) as GameObject;
+        GameObject boom = Instantiate(explosion);
         boom.transform.position = transform.position;
         Instantiate(levelbackport, exitDoor.position, exitDoor.rotation);
         // The turrets are children of ShipParent, so they go with it.

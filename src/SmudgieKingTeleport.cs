@@ -494,21 +494,21 @@ public class SmudgieKingTeleport : MonoBehaviour
 		if(!IsDead)
 		{
 			GetComponent<AudioSource>().PlayOneShot(kingShot);
-			GameObject shot = Instantiate(kingBullet) as GameObject;
+			GameObject shot = Instantiate(kingBullet);
 			FireballController ball = shot.GetComponent<FireballController>();
 			ball.kingObject = this.gameObject; 
 			ball.FireShoot();
 			shot.transform.position = kingBulletSpawn.position;
 			shot.transform.rotation = kingBulletSpawn.rotation;
 
-			GameObject shot9 = Instantiate(kingBullet9) as GameObject;
+			GameObject shot9 = Instantiate(kingBullet9);
 			FireballController9 ball9 = shot9.GetComponent<FireballController9>();
 			ball9.kingObject = this.gameObject; 
 			ball9.FireShoot();
 			shot9.transform.position = kingBulletSpawn9.position;
 			shot9.transform.rotation = kingBulletSpawn9.rotation;
 
-			GameObject shot10 = Instantiate(kingBullet10) as GameObject;
+			GameObject shot10 = Instantiate(kingBullet10);
 			FireballController10 ball10 = shot10.GetComponent<FireballController10>();
 			ball10.kingObject = this.gameObject; 
 			ball10.FireShoot();
@@ -523,40 +523,40 @@ public class SmudgieKingTeleport : MonoBehaviour
 		if(!IsDead)
 		{
 			GetComponent<AudioSource>().PlayOneShot(bigShot);
-			GameObject shot1 = Instantiate(kingBullet1) as GameObject;
+			GameObject shot1 = Instantiate(kingBullet1);
 			FireballControllerFinal ball = shot1.GetComponent<FireballControllerFinal>();
 			ball.kingObject = this.gameObject;
 			ball.FireShoot();
 
-			GameObject shot2 = Instantiate(kingBullet2) as GameObject;
+			GameObject shot2 = Instantiate(kingBullet2);
 			FireballController2 ball2 = shot2.GetComponent<FireballController2>();
 			ball2.kingObject = this.gameObject;
 			ball2.FireShoot();
 
-			GameObject shot3 = Instantiate(kingBullet3) as GameObject;
+			GameObject shot3 = Instantiate(kingBullet3);
 			FireballController3 ball3 = shot3.GetComponent<FireballController3>();
 			ball3.FireShoot();
 
-			GameObject shot4 = Instantiate(kingBullet4) as GameObject;
+			GameObject shot4 = Instantiate(kingBullet4);
 			FireballController4 ball4 = shot4.GetComponent<FireballController4>();
 			ball4.FireShoot();
 
-			GameObject shot5 = Instantiate(kingBullet5) as GameObject;
+			GameObject shot5 = Instantiate(kingBullet5);
 			FireballController5 ball5 = shot5.GetComponent<FireballController5>();
 			ball5.kingObject = this.gameObject;
 			ball5.FireShoot();
 
-			GameObject shot6 = Instantiate(kingBullet6) as GameObject;
+			GameObject shot6 = Instantiate(kingBullet6);
 			FireballController6 ball6 = shot6.GetComponent<FireballController6>();
 			ball6.kingObject = this.gameObject;
 			ball6.FireShoot();
 
-			GameObject shot7 = Instantiate(kingBullet7) as GameObject;
+			GameObject shot7 = Instantiate(kingBullet7);
 			FireballController7 ball7 = shot7.GetComponent<FireballController7>();
 			ball7.kingObject = this.gameObject;
 			ball7.FireShoot();
 
-			GameObject shot8 = Instantiate(kingBullet8) as GameObject;
+			GameObject shot8 = Instantiate(kingBullet8);
 			FireballController8 ball8 = shot8.GetComponent<FireballController8>();
 			ball8.kingObject = this.gameObject;
 			ball8.FireShoot();
@@ -581,7 +581,7 @@ public class SmudgieKingTeleport : MonoBehaviour
 		{
 			// The sparks get a position only. No controller or kingObject is set on them.
 			GetComponent<AudioSource>().PlayOneShot(zapShot);
-			GameObject shot = Instantiate(kingBullet14) as GameObject;
+			GameObject shot = Instantiate(kingBullet14);
 			shot.transform.position = kingBulletSpawn.position;
 		}
 	}
@@ -591,19 +591,19 @@ public class SmudgieKingTeleport : MonoBehaviour
 		if(!IsDead)
 		{
 			GetComponent<AudioSource>().PlayOneShot(kingShot);
-			GameObject shot11 = Instantiate(kingBullet11) as GameObject;
+			GameObject shot11 = Instantiate(kingBullet11);
 			FireballController11 ball11 = shot11.GetComponent<FireballController11>();
 			ball11.kingObject = this.gameObject; 
 			ball11.FireShoot();
 			shot11.transform.position = kingBulletSpawn.position;
 
-			GameObject shot12 = Instantiate(kingBullet12) as GameObject;
+			GameObject shot12 = Instantiate(kingBullet12);
 			FireballController12 ball12 = shot12.GetComponent<FireballController12>();
 			ball12.kingObject = this.gameObject; 
 			ball12.FireShoot();
 			shot12.transform.position = kingBulletSpawn9.position;
 
-			GameObject shot13 = Instantiate(kingBullet13) as GameObject;
+			GameObject shot13 = Instantiate(kingBullet13);
 			FireballController13 ball13 = shot13.GetComponent<FireballController13>();
 			ball13.kingObject = this.gameObject; 
 			ball13.FireShoot();
@@ -790,7 +790,7 @@ public class SmudgieKingTeleport : MonoBehaviour
 		}
 
 		// newRay is stored in a field so Explode can remove it later.
-		newRay = Instantiate(ray) as GameObject;
+		newRay = Instantiate(ray);
 
 		newRay.transform.position = new Vector3(transform.position.x, transform.position.y - 4f);
 
@@ -805,9 +805,9 @@ public class SmudgieKingTeleport : MonoBehaviour
 	{
 		GameObject.Find("SpawnManager").GetComponent<ScoreManager>().kingbosskill();
 
-		GameObject boom = Instantiate(explosion) as GameObject;
+		GameObject boom = Instantiate(explosion);
 
-		GameObject credits = Instantiate (finish) as GameObject;
+		GameObject credits = Instantiate (finish);
 		
 		credits.transform.position = new Vector3 (GameObject.Find ("CreditsSpawn").transform.position.x, GameObject.Find ("CreditsSpawn").transform.position.y);
 		
@@ -828,7 +828,7 @@ public class SmudgieKingTeleport : MonoBehaviour
 	{
 		if(teleportTimer == 0 && !IsDead)
 		{
-			GameObject portal = Instantiate(teleport) as GameObject;
+			GameObject portal = Instantiate(teleport);
 			portal.transform.position = new Vector3(transform.position.x, transform.position.y + 4.7f);
 			
 			GetComponent<AudioSource>().PlayOneShot(port);
@@ -842,7 +842,7 @@ public class SmudgieKingTeleport : MonoBehaviour
 	{
 		if(teleportTimer == 0 && !IsDead)
 		{
-			GameObject portal = Instantiate(teleport) as GameObject;
+			GameObject portal = Instantiate(teleport);
 			portal.transform.position = new Vector3(transform.position.x, transform.position.y);
 			
 			GetComponent<AudioSource>().PlayOneShot(port);
