@@ -30,17 +30,17 @@ public class FireballController : MonoBehaviour
 		// A positive scale goes right; a scale of exactly zero falls to the left-moving branch.
 		if(CharacterScaleValue > 0)
 		{
-			GetComponent<Rigidbody2D>().velocity = new Vector2((bulletSpeed), bulletYSpeed);
+			GetComponent<Rigidbody2D>().velocity = new Vector2(bulletSpeed, bulletYSpeed);
 			Flip ();
 		}
 		else
 		{
-			GetComponent<Rigidbody2D>().velocity = new Vector2((bulletSpeed * -1), bulletYSpeed);
+			GetComponent<Rigidbody2D>().velocity = new Vector2(bulletSpeed * -1, bulletYSpeed);
 		}
 		
 		// Expiry is absolute game time; until FireShoot runs the timer stays 0, so Update never
 		// destroys an unfired ball.
-		selfDestructTimer = (Time.time + 2f);					//Start the self destruct timer
+		selfDestructTimer = Time.time + 2f;					//Start the self destruct timer
 	}
 	
 	void Update ()
@@ -57,8 +57,8 @@ public class FireballController : MonoBehaviour
 	private void Flip()
 	{
 		facingRight = !facingRight;
-		Vector3 theScale = transform.localEulerAngles;
-		theScale.y += 180f;
-		transform.localEulerAngles = theScale;
+		Vector3 theAngles = transform.localEulerAngles;
+		theAngles.y += 180f;
+		transform.localEulerAngles = theAngles;
 	}
 }

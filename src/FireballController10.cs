@@ -30,16 +30,16 @@ public class FireballController10 : MonoBehaviour
 		// right without a flip.
 		if(CharacterScaleValue < 0)
 		{
-			GetComponent<Rigidbody2D>().velocity = new Vector2((bulletSpeed * -1), bulletYSpeed * -1);
+			GetComponent<Rigidbody2D>().velocity = new Vector2(bulletSpeed * -1, bulletYSpeed * -1);
 			Flip ();
 		}
 		else
 		{
-			GetComponent<Rigidbody2D>().velocity = new Vector2((bulletSpeed), bulletYSpeed * -1);
+			GetComponent<Rigidbody2D>().velocity = new Vector2(bulletSpeed, bulletYSpeed * -1);
 		}
 		
 		// Destroyed on the first Update after 2 seconds have passed.
-		selfDestructTimer = (Time.time + 2f);					//Start the self destruct timer
+		selfDestructTimer = Time.time + 2f;					//Start the self destruct timer
 	}
 	
 	void Update ()
@@ -53,8 +53,8 @@ public class FireballController10 : MonoBehaviour
 	private void Flip()
 	{
 		facingRight = !facingRight;
-		Vector3 theScale = transform.localEulerAngles;
-		theScale.y += 180f;
-		transform.localEulerAngles = theScale;
+		Vector3 theAngles = transform.localEulerAngles;
+		theAngles.y += 180f;
+		transform.localEulerAngles = theAngles;
 	}
 }

@@ -29,16 +29,16 @@ public class FireballController11 : MonoBehaviour
 		// A negative king scale means left and flips the sprite; zero counts as right.
 		if(CharacterScaleValue < 0)
 		{
-			GetComponent<Rigidbody2D>().velocity = new Vector2((bulletSpeed * -1), bulletYSpeed);
+			GetComponent<Rigidbody2D>().velocity = new Vector2(bulletSpeed * -1, bulletYSpeed);
 			Flip ();
 		}
 		else
 		{
-			GetComponent<Rigidbody2D>().velocity = new Vector2((bulletSpeed), bulletYSpeed);
+			GetComponent<Rigidbody2D>().velocity = new Vector2(bulletSpeed, bulletYSpeed);
 		}
 		
 		// Lifetime is 2 seconds from the moment FireShoot is called.
-		selfDestructTimer = (Time.time + 2f);					//Start the self destruct timer
+		selfDestructTimer = Time.time + 2f;					//Start the self destruct timer
 	}
 	
 	void Update ()
@@ -52,8 +52,8 @@ public class FireballController11 : MonoBehaviour
 	private void Flip()
 	{
 		facingRight = !facingRight;
-		Vector3 theScale = transform.localEulerAngles;
-		theScale.y += 180f;
-		transform.localEulerAngles = theScale;
+		Vector3 theAngles = transform.localEulerAngles;
+		theAngles.y += 180f;
+		transform.localEulerAngles = theAngles;
 	}
 }

@@ -16,9 +16,9 @@ public class FireballController3 : MonoBehaviour
 	
 	public void FireShoot()
 	{
-		GetComponent<Rigidbody2D>().velocity = new Vector2(0f, (bulletSpeed));
+		GetComponent<Rigidbody2D>().velocity = new Vector2(0f, bulletSpeed);
 		// Lifetime is 2 seconds from FireShoot.
-		selfDestructTimer = (Time.time + 2f);					//Start the self destruct timer
+		selfDestructTimer = Time.time + 2f;					//Start the self destruct timer
 	}
 	
 	void Update ()
@@ -32,8 +32,8 @@ public class FireballController3 : MonoBehaviour
 	private void Flip()
 	{
 		facingRight = !facingRight;
-		Vector3 theScale = transform.localEulerAngles;
-		theScale.y *= -1;
-		transform.localEulerAngles = theScale;
+		Vector3 theAngles = transform.localEulerAngles;
+		theAngles.y *= -1;
+		transform.localEulerAngles = theAngles;
 	}
 }

@@ -28,16 +28,16 @@ public class FireballController8 : MonoBehaviour
 		// Positive scale goes left and flips; zero or negative goes right.
 		if(CharacterScaleValue > 0)
 		{
-			GetComponent<Rigidbody2D>().velocity = new Vector2((bulletSpeed * -1), (bulletSpeed));
+			GetComponent<Rigidbody2D>().velocity = new Vector2(bulletSpeed * -1, bulletSpeed);
 			Flip ();
 		}
 		else
 		{
-			GetComponent<Rigidbody2D>().velocity = new Vector2((bulletSpeed), bulletSpeed);
+			GetComponent<Rigidbody2D>().velocity = new Vector2(bulletSpeed, bulletSpeed);
 		}
 		
 		// Lifetime is 2 seconds from FireShoot.
-		selfDestructTimer = (Time.time + 2f);					//Start the self destruct timer
+		selfDestructTimer = Time.time + 2f;					//Start the self destruct timer
 	}
 	
 	void Update ()
@@ -51,8 +51,8 @@ public class FireballController8 : MonoBehaviour
 	private void Flip()
 	{
 		facingRight = !facingRight;
-		Vector3 theScale = transform.localEulerAngles;
-		theScale.y += 180f;
-		transform.localEulerAngles = theScale;
+		Vector3 theAngles = transform.localEulerAngles;
+		theAngles.y += 180f;
+		transform.localEulerAngles = theAngles;
 	}
 }

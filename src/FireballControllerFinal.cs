@@ -28,16 +28,16 @@ public class FireballControllerFinal : MonoBehaviour
 		// A zero scale is treated as left-facing here.
 		if(CharacterScaleValue > 0)
 		{
-			GetComponent<Rigidbody2D>().velocity = new Vector2((bulletSpeed), 0f);
+			GetComponent<Rigidbody2D>().velocity = new Vector2(bulletSpeed, 0f);
 			Flip ();
 		}
 		else
 		{
-			GetComponent<Rigidbody2D>().velocity = new Vector2((bulletSpeed * -1), 0f);
+			GetComponent<Rigidbody2D>().velocity = new Vector2(bulletSpeed * -1, 0f);
 		}
 		
 		// Lifetime is 2 seconds from FireShoot.
-		selfDestructTimer = (Time.time + 2f);					//Start the self destruct timer
+		selfDestructTimer = Time.time + 2f;					//Start the self destruct timer
 	}
 	
 	void Update ()
@@ -51,8 +51,8 @@ public class FireballControllerFinal : MonoBehaviour
 	private void Flip()
 	{
 		facingRight = !facingRight;
-		Vector3 theScale = transform.localEulerAngles;
-		theScale.y += 180f;
-		transform.localEulerAngles = theScale;
+		Vector3 theAngles = transform.localEulerAngles;
+		theAngles.y += 180f;
+		transform.localEulerAngles = theAngles;
 	}
 }

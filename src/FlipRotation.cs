@@ -43,8 +43,8 @@ public class FlipRotation : MonoBehaviour {
 	void Flip() 
 	{
 		//Get the local rotation of the object, turn it half a turn about y, then set it back as the local rotation.
-		Quaternion theScale = transform.localRotation;
-		theScale *= Quaternion.Euler(0f, 180f, 0f);
-		transform.localRotation = theScale;
+		Quaternion theRotation = transform.localRotation;
+		theRotation *= Quaternion.Euler(0f, 180f, 0f);
+		transform.localRotation = theRotation;
 	}
 }
