@@ -17,7 +17,7 @@ public class AlienFightLoader : MonoBehaviour {
     private CameraFollowFinal cf;
     private KGFMapSystem minimap;
     private CameraFollowFinal cam;
-    private TouchController cun;
+    private TouchController touchController;
 
     private SpriteRenderer body;
     private SpriteRenderer arm;
@@ -62,7 +62,7 @@ public class AlienFightLoader : MonoBehaviour {
 
         player = GameObject.Find("MrDoodle");
         cf = player.GetComponentInChildren<CameraFollowFinal>();
-        cun = player.GetComponentInChildren<TouchController>();
+        touchController = player.GetComponentInChildren<TouchController>();
 
        
 
@@ -73,7 +73,7 @@ public class AlienFightLoader : MonoBehaviour {
 
         cf.enabled = false;
 
-        cun.enabled = false;
+        touchController.enabled = false;
 
         player.transform.position = new Vector3(20, 100);
 

@@ -7,7 +7,7 @@ public class BossFightSettings : MonoBehaviour {
 	GameObject pG;
 	Boss pH;
 	bool stop;
-	TouchController cun;
+	TouchController touchController;
 
 	SpriteRenderer body;
 	SpriteRenderer arm;
@@ -29,9 +29,9 @@ public class BossFightSettings : MonoBehaviour {
 		cf = player.GetComponentInChildren<CameraFollowFinal> ();
 		// Camera follow stays off until BossKilled's Teleport turns it back on.
 		cf.enabled = false;
-		cun = player.GetComponentInChildren<TouchController> ();
+		touchController = player.GetComponentInChildren<TouchController> ();
 		player.GetComponent<Rigidbody2D> ().isKinematic = false;
-		cun.enabled = true;
+		touchController.enabled = true;
 
 		body = GameObject.Find ("M_Body").GetComponent<SpriteRenderer>();
 		body.enabled = true;

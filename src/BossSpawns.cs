@@ -8,7 +8,7 @@ public class BossSpawns : MonoBehaviour
     CameraFollowFinal cf;
     KGFMapSystem minimap;
     CameraFollowFinal cam;
-    TouchController cun;
+    TouchController touchController;
 
     SpriteRenderer body;
     SpriteRenderer arm;
@@ -65,12 +65,12 @@ public class BossSpawns : MonoBehaviour
         // tracking from the new spot.
         player.transform.position = new Vector3(0, 2);
         cf = player.GetComponentInChildren<CameraFollowFinal>();
-        cun = player.GetComponentInChildren<TouchController>();
+        touchController = player.GetComponentInChildren<TouchController>();
         // Turning kinematic off hands the body back to physics, so gravity and collisions act on
         // it again.
         player.GetComponent<Rigidbody2D>().isKinematic = false;
         cf.enabled = true;
-        cun.enabled = true;
+        touchController.enabled = true;
 
         // The sprite parts are shown one by one. Any part left out stays invisible.
         body = GameObject.Find("M_Body").GetComponent<SpriteRenderer>();

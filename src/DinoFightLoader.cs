@@ -16,7 +16,7 @@ public class DinoFightLoader : MonoBehaviour {
     private CameraFollowFinal cf;
     private KGFMapSystem minimap;
     private CameraFollowFinal cam;
-    private TouchController cun;
+    private TouchController touchController;
 
     private SpriteRenderer body;
     private SpriteRenderer arm;
@@ -63,7 +63,7 @@ public class DinoFightLoader : MonoBehaviour {
 
         player = GameObject.Find("MrDoodle");
         cf = player.GetComponentInChildren<CameraFollowFinal>();
-        cun = player.GetComponentInChildren<TouchController>();
+        touchController = player.GetComponentInChildren<TouchController>();
 
 
         // Freezes the player and turns off its camera follow and input until the arena scene takes
@@ -72,7 +72,7 @@ public class DinoFightLoader : MonoBehaviour {
 
         cf.enabled = false;
 
-        cun.enabled = false;
+        touchController.enabled = false;
 
         player.transform.position = new Vector3(20, 100);
 

@@ -16,7 +16,7 @@ public class KingFightLoader : MonoBehaviour {
     private CameraFollowFinal cf;
     private KGFMapSystem minimap;
     private CameraFollowFinal cam;
-    private TouchController cun;
+    private TouchController touchController;
 
     private SpriteRenderer body;
     private SpriteRenderer arm;
@@ -60,7 +60,7 @@ public class KingFightLoader : MonoBehaviour {
 
         player = GameObject.Find("MrDoodle");
         cf = player.GetComponentInChildren<CameraFollowFinal>();
-        cun = player.GetComponentInChildren<TouchController>();
+        touchController = player.GetComponentInChildren<TouchController>();
 
 
 
@@ -69,7 +69,7 @@ public class KingFightLoader : MonoBehaviour {
 
         cf.enabled = false;
 
-        cun.enabled = false;
+        touchController.enabled = false;
 
         player.transform.position = new Vector3(20, 100);
 

@@ -14,7 +14,7 @@ public class LevelGen4Loader: MonoBehaviour
     CameraFollowFinal cf;
     KGFMapSystem minimap;
     CameraFollowFinal cam;
-    TouchController cun;
+    TouchController touchController;
     SpriteRenderer body, arm, eye, hat, lLeg, rLeg;
     Text timer;
     Image tape;
@@ -52,11 +52,11 @@ public class LevelGen4Loader: MonoBehaviour
             //Make sure that the player is using the iN idle to give an illusion that they are in the menu
             GameObject.Find("MrDoodle").GetComponent<Animator>().SetBool("iN", false);
             cf = player.GetComponentInChildren<CameraFollowFinal>();
-            cun = player.GetComponentInChildren<TouchController>();
+            touchController = player.GetComponentInChildren<TouchController>();
             // Kinematic keeps physics from moving the parked, hidden body.
             player.GetComponent<Rigidbody2D>().isKinematic = true;
             cf.enabled = false;
-            cun.enabled = false;
+            touchController.enabled = false;
             player.transform.position = new Vector3(20, 100);
             body = GameObject.Find("M_Body").GetComponent<SpriteRenderer>();
             body.enabled = false;

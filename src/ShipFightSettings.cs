@@ -10,7 +10,7 @@ public class ShipFightSettings : MonoBehaviour
     private GameObject player;
     private GameObject cam;
     private CameraFollowFinal cf;
-    private TouchController cun;
+    private TouchController touchController;
     private SpriteRenderer body;
     private SpriteRenderer arm;
     private SpriteRenderer eye;
@@ -35,11 +35,11 @@ public class ShipFightSettings : MonoBehaviour
         // Camera following is switched off for this fight; AfterSpawn places the camera at a fixed
         // spot instead.
         cf.enabled = false;
-        cun = player.GetComponentInChildren<TouchController>();
+        touchController = player.GetComponentInChildren<TouchController>();
 
         // Non-kinematic so the player's Rigidbody2D responds to forces and gravity again.
         player.GetComponent<Rigidbody2D>().isKinematic = false;
-        cun.enabled = true;
+        touchController.enabled = true;
 
         body = GameObject.Find("M_Body").GetComponent<SpriteRenderer>();
         body.enabled = true;
