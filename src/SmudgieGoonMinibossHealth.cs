@@ -70,19 +70,19 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
         cols = GetComponentsInChildren<Collider2D>();
         colls = GetComponents<Collider2D>();
         // Damage handlers pick one of these clips at random, so every entry must load.
-        this.ouchClips = new AudioClip[]
+        ouchClips = new AudioClip[]
         {
-            (Resources.Load("Goon/Sounds/GoonHurt1") as AudioClip),
-            (Resources.Load("Goon/Sounds/GoonHurt2") as AudioClip),
-            (Resources.Load("Goon/Sounds/GoonHurt3") as AudioClip),
+            Resources.Load("Goon/Sounds/GoonHurt1") as AudioClip,
+            Resources.Load("Goon/Sounds/GoonHurt2") as AudioClip,
+            Resources.Load("Goon/Sounds/GoonHurt3") as AudioClip,
         };
         // The order matters: handlers index 0 for melee flash, 1 for burn (rocket, staff,
         // grenade), and 2 for the boomerang stun.
-        this.particles = new GameObject[]
+        particles = new GameObject[]
         {
-            (Resources.Load("HurtAnim/Flash") as GameObject),
-            (Resources.Load("HurtAnim/FireBurn") as GameObject),
-            (Resources.Load("HurtAnim/Stunned") as GameObject),
+            Resources.Load("HurtAnim/Flash") as GameObject,
+            Resources.Load("HurtAnim/FireBurn") as GameObject,
+            Resources.Load("HurtAnim/Stunned") as GameObject,
         };
     }
 
@@ -121,54 +121,54 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
                     }
                     if (b.Length > 1 && b[1] != null)
                     {
-                        Collider2D rem1 = b[1].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem1);
+                        Collider2D rem = b[1].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 2 && b[2] != null)
                     {
-                        Collider2D rem2 = b[2].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem2);
+                        Collider2D rem = b[2].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 3 && b[3] != null)
                     {
-                        Collider2D rem3 = b[3].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem3);
+                        Collider2D rem = b[3].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 4 && b[4] != null)
                     {
-                        Collider2D rem4 = b[4].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem4);
+                        Collider2D rem = b[4].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 5 && b[5] != null)
                     {
-                        Collider2D rem5 = b[5].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem5);
+                        Collider2D rem = b[5].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 6 && b[6] != null)
                     {
-                        Collider2D rem6 = b[6].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem6);
+                        Collider2D rem = b[6].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 7 && b[7] != null)
                     {
-                        Collider2D rem7 = b[7].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem7);
+                        Collider2D rem = b[7].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 8 && b[8] != null)
                     {
-                        Collider2D rem8 = b[8].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem8);
+                        Collider2D rem = b[8].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 9 && b[9] != null)
                     {
-                        Collider2D rem9 = b[9].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem9);
+                        Collider2D rem = b[9].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                 }
             }
             // This repeats the pass for colliders on this object itself. GetComponentsInChildren
             // also returns these, so they are processed in both loops.
-            foreach (Collider2D cols in colls)
+            foreach (Collider2D col in colls)
             {
                 b = GameObject.FindGameObjectsWithTag("Remove");
                 if (b.Length != 0)
@@ -176,52 +176,52 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
                     if (b[0] != null)
                     {
                         Collider2D rem = b[0].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(cols, rem);
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 1 && b[1] != null)
                     {
-                        Collider2D rem1 = b[1].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(cols, rem1);
+                        Collider2D rem = b[1].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 2 && b[2] != null)
                     {
-                        Collider2D rem2 = b[2].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(cols, rem2);
+                        Collider2D rem = b[2].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 3 && b[3] != null)
                     {
-                        Collider2D rem3 = b[3].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(cols, rem3);
+                        Collider2D rem = b[3].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 4 && b[4] != null)
                     {
-                        Collider2D rem4 = b[4].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(cols, rem4);
+                        Collider2D rem = b[4].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 5 && b[5] != null)
                     {
-                        Collider2D rem5 = b[5].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(cols, rem5);
+                        Collider2D rem = b[5].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 6 && b[6] != null)
                     {
-                        Collider2D rem6 = b[6].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(cols, rem6);
+                        Collider2D rem = b[6].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 7 && b[7] != null)
                     {
-                        Collider2D rem7 = b[7].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(cols, rem7);
+                        Collider2D rem = b[7].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 8 && b[8] != null)
                     {
-                        Collider2D rem8 = b[8].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(cols, rem8);
+                        Collider2D rem = b[8].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                     if (b.Length > 9 && b[9] != null)
                     {
-                        Collider2D rem9 = b[9].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(cols, rem9);
+                        Collider2D rem = b[9].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, rem);
                     }
                 }
             }
@@ -329,13 +329,12 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
             health -= rocketDamage;
             // Effects are parented to the enemy so they follow it and are destroyed along with it.
             // particles[1] is the FireBurn effect loaded in Start.
-            GameObject mYAnim = GameObject.Instantiate(this.particles[1]
-            , this.transform.position, Quaternion.identity);
-            mYAnim.transform.parent = base.transform;
+            GameObject spawnedParticle = GameObject.Instantiate(particles[1], transform.position, Quaternion.identity);
+            spawnedParticle.transform.parent = transform;
             // The int overload of Random.Range excludes the max, so the index is always within
             // ouchClips.
-            int n2 = UnityEngine.Random.Range(0, this.ouchClips.Length);
-            base.GetComponent<AudioSource>().PlayOneShot(this.ouchClips[n2]);
+            int n = Random.Range(0, ouchClips.Length);
+            GetComponent<AudioSource>().PlayOneShot(ouchClips[n]);
         }
     }
     public void TakeShotgunDamage(Transform spray)
@@ -345,8 +344,8 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
             hit = true;
             hitTimer = 0.5f;
             health -= shotgunDamageAmount;
-            int n = UnityEngine.Random.Range(0, this.ouchClips.Length);
-            base.GetComponent<AudioSource>().PlayOneShot(this.ouchClips[n]);
+            int n = Random.Range(0, ouchClips.Length);
+            GetComponent<AudioSource>().PlayOneShot(ouchClips[n]);
         }
     }
     public void TakeMeleeDamage(Transform sword)
@@ -355,12 +354,11 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
         {
             hit = true;
             hitTimer = 0.5f;
-            GameObject mYAnim = GameObject.Instantiate(this.particles[0]
-            , this.transform.position, Quaternion.identity);
-            mYAnim.transform.parent = base.transform;
+            GameObject spawnedParticle = GameObject.Instantiate(particles[0], transform.position, Quaternion.identity);
+            spawnedParticle.transform.parent = transform;
             health -= swordDamageAmount;
-            int n2 = UnityEngine.Random.Range(0, this.ouchClips.Length);
-            base.GetComponent<AudioSource>().PlayOneShot(this.ouchClips[n2]);
+            int n = Random.Range(0, ouchClips.Length);
+            GetComponent<AudioSource>().PlayOneShot(ouchClips[n]);
         }
     }
     public void TakeSwordBoomDamage(Transform swordSlam)
@@ -370,8 +368,8 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
             hit = true;
             hitTimer = 0.5f;
             health -= swordBoomDamageAmount;
-            int n = UnityEngine.Random.Range(0, this.ouchClips.Length);
-            base.GetComponent<AudioSource>().PlayOneShot(this.ouchClips[n]);
+            int n = Random.Range(0, ouchClips.Length);
+            GetComponent<AudioSource>().PlayOneShot(ouchClips[n]);
         }
     }
     /// <summary>
@@ -380,14 +378,13 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
     /// </summary>
     public void TakeBoomerangDamage(Transform boomerang)
     {
-        GameObject mYAnim = GameObject.Instantiate(this.particles[2]
-        , this.transform.position, Quaternion.identity);
-        mYAnim.transform.parent = base.transform;
+        GameObject spawnedParticle = GameObject.Instantiate(particles[2], transform.position, Quaternion.identity);
+        spawnedParticle.transform.parent = transform;
         ranged = true;
         rangedTimer = 3f;
         health -= boomerangDamageAmount;
-        int n2 = UnityEngine.Random.Range(0, this.ouchClips.Length);
-        base.GetComponent<AudioSource>().PlayOneShot(this.ouchClips[n2]);
+        int n = Random.Range(0, ouchClips.Length);
+        GetComponent<AudioSource>().PlayOneShot(ouchClips[n]);
     }
     public void TakeWatergunDamage(Transform water)
     {
@@ -396,8 +393,8 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
             hit = true;
             hitTimer = 0.5f;
             health -= watergunDamageAmount;
-            int n = UnityEngine.Random.Range(0, this.ouchClips.Length);
-            base.GetComponent<AudioSource>().PlayOneShot(this.ouchClips[n]);
+            int n = Random.Range(0, ouchClips.Length);
+            GetComponent<AudioSource>().PlayOneShot(ouchClips[n]);
         }
     }
     public void TakeStaffDamage(Transform fireball)
@@ -407,11 +404,10 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
             hit = true;
             hitTimer = 0.5f;
             health -= staffDamageAmount;
-            GameObject mYAnim = GameObject.Instantiate(this.particles[1]
-            , this.transform.position, Quaternion.identity);
-            mYAnim.transform.parent = base.transform;
-            int n2 = UnityEngine.Random.Range(0, this.ouchClips.Length);
-            base.GetComponent<AudioSource>().PlayOneShot(this.ouchClips[n2]);
+            GameObject spawnedParticle = GameObject.Instantiate(particles[1], transform.position, Quaternion.identity);
+            spawnedParticle.transform.parent = transform;
+            int n = Random.Range(0, ouchClips.Length);
+            GetComponent<AudioSource>().PlayOneShot(ouchClips[n]);
         }
     }
     public void TakeStaffBoomDamage(Transform staffSlam)
@@ -421,8 +417,8 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
             hit = true;
             hitTimer = 0.5f;
             health -= staffBoomDamageAmount;
-            int n = UnityEngine.Random.Range(0, this.ouchClips.Length);
-            base.GetComponent<AudioSource>().PlayOneShot(this.ouchClips[n]);
+            int n = Random.Range(0, ouchClips.Length);
+            GetComponent<AudioSource>().PlayOneShot(ouchClips[n]);
         }
     }
     public void TakeGranadeDamage(Transform granade)
@@ -431,12 +427,11 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
         {
             hit = true;
             hitTimer = 0.5f;
-            GameObject mYAnim = GameObject.Instantiate(this.particles[1]
-            , this.transform.position, Quaternion.identity);
-            mYAnim.transform.parent = base.transform;
+            GameObject spawnedParticle = GameObject.Instantiate(particles[1], transform.position, Quaternion.identity);
+            spawnedParticle.transform.parent = transform;
             health -= granadeDamageAmount;
-            int n2 = UnityEngine.Random.Range(0, this.ouchClips.Length);
-            base.GetComponent<AudioSource>().PlayOneShot(this.ouchClips[n2]);
+            int n = Random.Range(0, ouchClips.Length);
+            GetComponent<AudioSource>().PlayOneShot(ouchClips[n]);
         }
     }
     /// <summary>
@@ -448,8 +443,8 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
         hit = true;
         hitTimer = 0.3f;
         health -= machinegunDamageAmount;
-        int n2 = UnityEngine.Random.Range(0, this.ouchClips.Length);
-        base.GetComponent<AudioSource>().PlayOneShot(this.ouchClips[n2]);
+        int n = Random.Range(0, ouchClips.Length);
+        GetComponent<AudioSource>().PlayOneShot(ouchClips[n]);
     }
     public void X2()
     {
@@ -535,7 +530,7 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
         // Torque has no effect on a kinematic body, so the body is made dynamic first for the
         // death spin.
         GetComponent<Rigidbody2D>().isKinematic = false;
-        GetComponent<Rigidbody2D>().AddTorque(UnityEngine.Random.Range(deathSpinMin, deathSpinMax));
+        GetComponent<Rigidbody2D>().AddTorque(Random.Range(deathSpinMin, deathSpinMax));
         foreach (Collider2D col in cols)
         {
             // Colliders become triggers so the corpse stops pushing things. They are untagged so
