@@ -309,7 +309,7 @@ public partial class PlayerHealth : MonoBehaviour {
 					// at 2.5 s.
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -322,7 +322,7 @@ public partial class PlayerHealth : MonoBehaviour {
 
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -348,7 +348,7 @@ public partial class PlayerHealth : MonoBehaviour {
 					
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -361,7 +361,7 @@ public partial class PlayerHealth : MonoBehaviour {
 
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -375,7 +375,7 @@ public partial class PlayerHealth : MonoBehaviour {
 					
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -388,7 +388,7 @@ public partial class PlayerHealth : MonoBehaviour {
 
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -415,7 +415,7 @@ public partial class PlayerHealth : MonoBehaviour {
 					
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -428,7 +428,7 @@ public partial class PlayerHealth : MonoBehaviour {
 
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -442,7 +442,7 @@ public partial class PlayerHealth : MonoBehaviour {
 					
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -455,7 +455,7 @@ public partial class PlayerHealth : MonoBehaviour {
 
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}else if(dinoScript.Attack1Hurt == false && dinoScript.Attack2Hurt == false){
@@ -483,7 +483,7 @@ public partial class PlayerHealth : MonoBehaviour {
 
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -496,7 +496,7 @@ public partial class PlayerHealth : MonoBehaviour {
 
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -518,7 +518,7 @@ public partial class PlayerHealth : MonoBehaviour {
 
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -531,7 +531,7 @@ public partial class PlayerHealth : MonoBehaviour {
 
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -557,7 +557,7 @@ public partial class PlayerHealth : MonoBehaviour {
 
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -570,7 +570,7 @@ public partial class PlayerHealth : MonoBehaviour {
 
 					yesTimer = 0.35f;
 					
-					invTimer = 2.5f;
+					invTimer = repeatDamagePeriod;
 					
 					StartCoroutine(Flash(lengthOfTimeToFlash, flashSpeed));
 				}
@@ -620,17 +620,17 @@ public partial class PlayerHealth : MonoBehaviour {
 		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
 			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
 		
-					int b1 = Random.Range (0, maleOuchClips.Length);
+					int clipIndex = Random.Range (0, maleOuchClips.Length);
         			// PlayOneShot layers the clip over whatever the AudioSource is already
         			// playing, so it never cuts off other sounds.
-        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b1]);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[clipIndex]);
 		}
 		
 		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
 			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
 		
-					int b2 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b2]);
+					int clipIndex = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[clipIndex]);
 					
 		}
 		
@@ -654,15 +654,15 @@ public partial class PlayerHealth : MonoBehaviour {
 		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
 			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
 		
-					int b3 = Random.Range (0, maleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b3]);
+					int clipIndex = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[clipIndex]);
 		}
 		
 		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
 			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
 		
-					int b4 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b4]);
+					int clipIndex = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[clipIndex]);
 					
 		}
 		
@@ -688,15 +688,15 @@ public partial class PlayerHealth : MonoBehaviour {
 		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
 			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
 		
-					int b5 = Random.Range (0, maleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b5]);
+					int clipIndex = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[clipIndex]);
 		}
 		
 		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
 			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
 		
-					int b6 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b6]);
+					int clipIndex = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[clipIndex]);
 					
 		}
 		
@@ -720,15 +720,15 @@ public partial class PlayerHealth : MonoBehaviour {
 		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
 			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
 		
-					int b7 = Random.Range (0, maleOuchClips.Length);
-					GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b7]);
+					int clipIndex = Random.Range (0, maleOuchClips.Length);
+					GetComponent<AudioSource>().PlayOneShot(maleOuchClips[clipIndex]);
 		}
 		
 		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
 			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
 		
-					int b8 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b8]);
+					int clipIndex = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[clipIndex]);
 					
 		}
 		
@@ -754,15 +754,15 @@ public partial class PlayerHealth : MonoBehaviour {
 		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
 			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
 		
-					int b9 = Random.Range (0, maleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b9]);
+					int clipIndex = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[clipIndex]);
 		}
 		
 		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
 			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
 		
-					int b10 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b10]);
+					int clipIndex = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[clipIndex]);
 					
 		}
 		
@@ -786,15 +786,15 @@ public partial class PlayerHealth : MonoBehaviour {
 		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
 			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
 		
-					int b11 = Random.Range (0, maleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b11]);
+					int clipIndex = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[clipIndex]);
 		}
 		
 		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
 			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
 		
-					int b12 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b12]);
+					int clipIndex = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[clipIndex]);
 					
 		}
 		
@@ -820,15 +820,15 @@ public partial class PlayerHealth : MonoBehaviour {
 		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
 			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
 		
-					int b13 = Random.Range (0, maleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b13]);
+					int clipIndex = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[clipIndex]);
 		}
 		
 		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
 			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
 		
-					int b14 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b14]);
+					int clipIndex = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[clipIndex]);
 		}
 		
 	}
@@ -851,15 +851,15 @@ public partial class PlayerHealth : MonoBehaviour {
 		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
 			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
 		
-					int b15 = Random.Range (0, maleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b15]);
+					int clipIndex = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[clipIndex]);
 		}
 		
 		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
 			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
 		
-					int b16 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b16]);
+					int clipIndex = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[clipIndex]);
 					
 		}
 		
@@ -895,15 +895,15 @@ public partial class PlayerHealth : MonoBehaviour {
 		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
 			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
 		
-					int b21 = Random.Range (0, maleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b21]);
+					int clipIndex = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[clipIndex]);
 		}
 		
 		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
 			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
 		
-					int b22 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b22]);
+					int clipIndex = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[clipIndex]);
 					
 		}
 		
@@ -927,15 +927,15 @@ public partial class PlayerHealth : MonoBehaviour {
 		if(PlayerPrefs.GetInt ("Character") == 0 || PlayerPrefs.GetInt ("Character") == 2 || PlayerPrefs.GetInt ("Character") == 4 ||  
 			PlayerPrefs.GetInt ("Character") == 6 || PlayerPrefs.GetInt ("Character") == 8 || PlayerPrefs.GetInt ("Character") == 10){
 		
-					int b23 = Random.Range (0, maleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[b23]);
+					int clipIndex = Random.Range (0, maleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(maleOuchClips[clipIndex]);
 		}
 		
 		else if (PlayerPrefs.GetInt ("Character") == 1 || PlayerPrefs.GetInt ("Character") == 3 || PlayerPrefs.GetInt ("Character") == 5 ||  
 			PlayerPrefs.GetInt ("Character") == 7 || PlayerPrefs.GetInt ("Character") == 9 || PlayerPrefs.GetInt ("Character") == 11){
 		
-					int b24 = Random.Range (0, femaleOuchClips.Length);
-        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[b24]);
+					int clipIndex = Random.Range (0, femaleOuchClips.Length);
+        			GetComponent<AudioSource>().PlayOneShot(femaleOuchClips[clipIndex]);
 					
 		}
 		
