@@ -267,13 +267,13 @@ public class Continue : MonoBehaviour
 
         // The set flags on the SpawnManager attached to "GameManager" are cleared as well, so that
         // wave setup runs again in the new game.
-        var S = GameObject.Find("GameManager").GetComponent<SpawnManager>();
-        if (S != null)
+        var spawner = GameObject.Find("GameManager").GetComponent<SpawnManager>();
+        if (spawner != null)
         {
-            S.set1 = false;
-            S.set2 = false;
-            S.set3 = false;
-            S.set4 = false;
+            spawner.set1 = false;
+            spawner.set2 = false;
+            spawner.set3 = false;
+            spawner.set4 = false;
         }
 
         // The death penalty is cleared so that the next continue uses the round path.

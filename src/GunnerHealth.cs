@@ -482,8 +482,8 @@ public class GunnerHealth : MonoBehaviour {
 		// The body is moved to the Foreground sorting layer so the spinning corpse draws over the
 		// scene.
 		SpriteRenderer[] foregroundSprite = GetComponentsInChildren<SpriteRenderer>();
-		foreach(var i in foregroundSprite){
-			i.sortingLayerName = "Foreground";
+		foreach(var sprite in foregroundSprite){
+			sprite.sortingLayerName = "Foreground";
 		}
 		// Update counts this down and then destroys the object.
 		dieTimer = 2f;

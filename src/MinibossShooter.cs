@@ -18,8 +18,8 @@ public class MinibossShooter : MonoBehaviour {
 
         // Turns toward the player every frame. Atan2 gives radians, which are converted to degrees
         // for the z rotation, so a player straight above gives 90.
-        Vector2 screenPos = target.transform.position - transform.position;
-        float angle = Mathf.Atan2(screenPos.y, screenPos.x);
+        Vector2 toPlayer = target.transform.position - transform.position;
+        float angle = Mathf.Atan2(toPlayer.y, toPlayer.x);
         transform.rotation = Quaternion.Euler(0, 0, angle * Mathf.Rad2Deg);
     }
 

@@ -295,9 +295,9 @@ public class SniperHealth : MonoBehaviour
 		int randomQ = Random.Range(0, 100);
 		if (randomQ >= 50) //for 50%
 		{
-			GameObject health = Instantiate(healthPack);
+			GameObject healthPickup = Instantiate(healthPack);
 			// The two-argument Vector3 puts the pickup at z 0 whatever this object's depth.
-			health.transform.position = new Vector3(transform.position.x, transform.position.y);
+			healthPickup.transform.position = new Vector3(transform.position.x, transform.position.y);
 		}
 		if (randomQ < 50)
 		{

@@ -29,7 +29,7 @@ public partial class SpawnManager : MonoBehaviour
 	GameObject castleMiniboss;
 	GameObject sniper, apocMiniboss;
 	GameObject[] apocEnemies;
-	GameObject s;
+	GameObject smokePrefab;
 
 	/// <summary>
 	/// Filled from Resources in Start. These are the teleport or intro prefabs, not the bosses
@@ -385,7 +385,7 @@ public partial class SpawnManager : MonoBehaviour
 		spawnsound = Resources.Load("DoodleSounds/Spawn") as AudioClip; //Sound effect
 
 		// The one smoke prefab is shared by every smoke instance made from it.
-		s = Resources.Load("LevelPrefabs/smoke") as GameObject;
+		smokePrefab = Resources.Load("LevelPrefabs/smoke") as GameObject;
 
 		bossSpawn = GameObject.Find("BossSpawn");
 		// SpawnCounter must be on the same GameObject, or sc is null.
@@ -443,7 +443,7 @@ public partial class SpawnManager : MonoBehaviour
 					enemy = miniboss;
 				else if (top != null && point == spawnPoints[0])
 					enemy = top;
-				Instantiate(s, point.transform.position, Quaternion.identity);
+				Instantiate(smokePrefab, point.transform.position, Quaternion.identity);
 				Instantiate(enemy, point.transform.position, Quaternion.identity);
 				AudioSource.PlayClipAtPoint(spawnsound, point.transform.position);
 				// Every enemy sends DeadEnemy to the counter when it dies.
