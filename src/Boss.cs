@@ -320,10 +320,8 @@ public class Boss : MonoBehaviour {
 		// The arm follow objects are told first, and the body is flipped only after they have been
 		// updated.
 		theScale.x *= -1;
-		PunkArmFollowDamage p = GameObject.Find ("BicepFollow").GetComponent<PunkArmFollowDamage> ();
-		p.ScaleChange ();
-		PunkForearmFollowDamage f = GameObject.Find ("ForearmFollow").GetComponent<PunkForearmFollowDamage> ();
-		f.ScaleChange ();
+		GameObject.Find ("BicepFollow").GetComponent<PunkArmFollowDamage> ().ScaleChange ();
+		GameObject.Find ("ForearmFollow").GetComponent<PunkForearmFollowDamage> ().ScaleChange ();
 		transform.localScale = theScale;
 	}
 

@@ -63,48 +63,40 @@ public class ExplosiveDamage : MonoBehaviour
         {
             // Ground hits go to the health script on the body object found by name, with the
             // explosion's transform.
-            GameObject myHealth = GameObject.Find("TrexBody");
-            myHealth.gameObject.GetComponent<DinoHealthScript>().TakeBazookaDamage(transform);
+            GameObject.Find("TrexBody").GetComponent<DinoHealthScript>().TakeBazookaDamage(transform);
         }
         else if (col.gameObject.CompareTag("PunkArm"))
         {
             // Arm hits damage the boss found by name, using the explosion's transform rather than
             // the arm's.
-            GameObject myHealth = GameObject.Find("BossSoldier");         
-            myHealth.gameObject.GetComponent<Boss>().TakeBazookaDamage(transform);
+            GameObject.Find("BossSoldier").GetComponent<Boss>().TakeBazookaDamage(transform);
         }
         else if (col.gameObject.CompareTag("Boss1"))
         {
-            GameObject myHealth = GameObject.Find("BossSoldier");
-            myHealth.gameObject.GetComponent<Boss>().TakeBazookaDamage(col.transform);
+            GameObject.Find("BossSoldier").GetComponent<Boss>().TakeBazookaDamage(col.transform);
         }
         else if (col.gameObject.CompareTag("Boss2"))
         {
-            GameObject myHealth = GameObject.Find("Boss_Machine");
-            myHealth.gameObject.GetComponent<MachineBoss>().TakeBazookaDamage(col.transform);
+            GameObject.Find("Boss_Machine").GetComponent<MachineBoss>().TakeBazookaDamage(col.transform);
         }
         else if (col.gameObject.CompareTag("Rex"))
         {
-            GameObject myHealth = GameObject.Find("TrexBody");
-            myHealth.gameObject.GetComponent<DinoHealthScript>().TakeBazookaDamage(col.transform);
+            GameObject.Find("TrexBody").GetComponent<DinoHealthScript>().TakeBazookaDamage(col.transform);
         }
         else if (col.gameObject.CompareTag("Rdr"))
         {
             // FindWithTag returns one object with this tag, which need not be the collider that
             // was hit.
-            GameObject myHealth = GameObject.FindWithTag("Rdr");
-            myHealth.gameObject.GetComponent<DinoRiderScript>().TakeBazookaDamage(col.transform);
+            GameObject.FindWithTag("Rdr").GetComponent<DinoRiderScript>().TakeBazookaDamage(col.transform);
         }
         else if (col.gameObject.CompareTag("Ship"))
         {
-            GameObject myHealth = GameObject.Find("ShipParent");
-            myHealth.gameObject.GetComponent<ShipHealth>().TakeBazookaDamage(col.transform);
+            GameObject.Find("ShipParent").GetComponent<ShipHealth>().TakeBazookaDamage(col.transform);
         }
 
         else if (col.gameObject.CompareTag("King"))
         {
-            GameObject myHealth = GameObject.Find("SmudgieKing");
-            myHealth.gameObject.GetComponent<SmudgieKingTeleport>().TakeBazookaDamage(col.transform);
+            GameObject.Find("SmudgieKing").GetComponent<SmudgieKingTeleport>().TakeBazookaDamage(col.transform);
         }
 
     }

@@ -162,44 +162,44 @@ public class GunnerHealth : MonoBehaviour {
 					
 				}else{
 					if(b[0] != null){
-						var go = b[0].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[0].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 1 && b[1] != null){
-						var go = b[1].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[1].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 2 && b[2] != null){
-						var go = b[2].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[2].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 3 && b[3] != null){
-						var go = b[3].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[3].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 4 && b[4] != null){
-						var go = b[4].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[4].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 5 && b[5] != null){
-						var go = b[5].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[5].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 6 && b[6] != null){
-						var go = b[6].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[6].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 7 && b[7] != null){
-						var go = b[7].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[7].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 8 && b[8] != null){
-						var go = b[8].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[8].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 9 && b[9] != null){
-						var go = b[9].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[9].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}	
 				}
 			}
@@ -213,44 +213,44 @@ public class GunnerHealth : MonoBehaviour {
 					
 				}else{
 					if(b[0] != null){
-						var go = b[0].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[0].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 1 && b[1] != null){
-						var go = b[1].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[1].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 2 && b[2] != null){
-						var go = b[2].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[2].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 3 && b[3] != null){
-						var go = b[3].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[3].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 4 && b[4] != null){
-						var go = b[4].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[4].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 5 && b[5] != null){
-						var go = b[5].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[5].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 6 && b[6] != null){
-						var go = b[6].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[6].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 7 && b[7] != null){
-						var go = b[7].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[7].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 8 && b[8] != null){
-						var go = b[8].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[8].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}
 					if(b.Length > 9 && b[9] != null){
-						var go = b[9].GetComponent<Collider2D>();
-						Physics2D.IgnoreCollision(col, go, true); 
+						var otherCollider = b[9].GetComponent<Collider2D>();
+						Physics2D.IgnoreCollision(col, otherCollider, true); 
 					}	
 				}
 			}
@@ -423,39 +423,39 @@ public class GunnerHealth : MonoBehaviour {
 
 	////////////////////////////////////////////////////POINTS/////////////////////////////////////////////
 	public void X2() {
-		GameObject x2Ins = Instantiate(x2 , transform.position, transform.rotation);
+		Instantiate(x2 , transform.position, transform.rotation);
 		sM.x2 = false;
 	}
 	public void X3() {
-		GameObject x3Ins = Instantiate(x3, transform.position, transform.rotation);
+		Instantiate(x3, transform.position, transform.rotation);
 		sM.x3 = false;
 	}
 	public void X4() {
-		GameObject x4Ins = Instantiate(x4, transform.position, transform.rotation);
+		Instantiate(x4, transform.position, transform.rotation);
 		sM.x4 = false;
 	}
 	public void X5() {
-		GameObject x5Ins = Instantiate(x5, transform.position, transform.rotation);
+		Instantiate(x5, transform.position, transform.rotation);
 		sM.x5 = false;
 	}
 	public void X6() {
-		GameObject x6Ins = Instantiate(x6, transform.position, transform.rotation);
+		Instantiate(x6, transform.position, transform.rotation);
 		sM.x6 = false;
 	}
 	public void X7() {
-		GameObject x7Ins = Instantiate(x7, transform.position, transform.rotation);
+		Instantiate(x7, transform.position, transform.rotation);
 		sM.x7 = false;
 	}
 	public void X8() {
-		GameObject x8Ins = Instantiate(x8, transform.position, transform.rotation);
+		Instantiate(x8, transform.position, transform.rotation);
 		sM.x8 = false;
 	}
 	public void X9() {
-		GameObject x9Ins = Instantiate(x9, transform.position, transform.rotation);
+		Instantiate(x9, transform.position, transform.rotation);
 		sM.x9 = false;
 	}
 	public void X10() {
-		GameObject x10Ins = Instantiate(x10, transform.position, transform.rotation);
+		Instantiate(x10, transform.position, transform.rotation);
 		sM.x10 = false;
 	}
 	/// <summary>
@@ -518,8 +518,6 @@ public class GunnerHealth : MonoBehaviour {
 		GameObject.Find("GameManager").SendMessage("enemyslain");
 	}
 	public void Stop() {
-		GameObject sniper = GetComponentInChildren<Shootercopy>().gameObject;
-		Shootercopy sniperSpawn = sniper.GetComponent<Shootercopy>();
-		sniperSpawn.Stop();
+		GetComponentInChildren<Shootercopy>().Stop();
 	}
 }

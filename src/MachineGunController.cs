@@ -112,47 +112,39 @@ public class MachineGunController : MonoBehaviour {
         // transform, while the other branches pass the hit collider's.
         if (col.gameObject.CompareTag("DinoGround"))
         {
-            GameObject trex = GameObject.Find("TrexBody");
-            trex.gameObject.GetComponent<DinoHealthScript>().TakeMachinegunDamage(transform);
+            GameObject.Find("TrexBody").GetComponent<DinoHealthScript>().TakeMachinegunDamage(transform);
         }
 
         if (col.gameObject.CompareTag("PunkArm"))
         {
-            GameObject boss = GameObject.Find("BossSoldier");
-            boss.gameObject.GetComponent<Boss>().TakeMachinegunDamage(transform);
+            GameObject.Find("BossSoldier").GetComponent<Boss>().TakeMachinegunDamage(transform);
         }
 
         if (col.gameObject.CompareTag("Boss1"))
         {
-            GameObject boss = GameObject.Find("BossSoldier");
-            boss.gameObject.GetComponent<Boss>().TakeMachinegunDamage(col.transform);
+            GameObject.Find("BossSoldier").GetComponent<Boss>().TakeMachinegunDamage(col.transform);
         }
         if (col.gameObject.CompareTag("Boss2"))
         {
-            GameObject boss = GameObject.Find("Boss_Machine");
-            boss.gameObject.GetComponent<MachineBoss>().TakeMachinegunDamage(col.transform);
+            GameObject.Find("Boss_Machine").GetComponent<MachineBoss>().TakeMachinegunDamage(col.transform);
         }
         if (col.gameObject.CompareTag("Rex"))
         {
-            GameObject boss = GameObject.Find("TrexBody");
-            boss.gameObject.GetComponent<DinoHealthScript>().TakeMachinegunDamage(col.transform);
+            GameObject.Find("TrexBody").GetComponent<DinoHealthScript>().TakeMachinegunDamage(col.transform);
         }
         if (col.gameObject.CompareTag("Rdr"))
         {
-            GameObject boss = GameObject.FindWithTag("Rdr");
-            boss.gameObject.GetComponent<DinoRiderScript>().TakeMachinegunDamage(col.transform);
+            GameObject.FindWithTag("Rdr").GetComponent<DinoRiderScript>().TakeMachinegunDamage(col.transform);
         }
 
         if (col.gameObject.CompareTag("Ship"))
         {
-            GameObject boss = GameObject.Find("ShipParent");
-            boss.gameObject.GetComponent<ShipHealth>().TakeMachinegunDamage(col.transform);
+            GameObject.Find("ShipParent").GetComponent<ShipHealth>().TakeMachinegunDamage(col.transform);
         }
 
         if (col.gameObject.CompareTag("King"))
         {
-            GameObject boss = GameObject.Find("SmudgieKing");
-            boss.gameObject.GetComponent<SmudgieKingTeleport>().TakeMachinegunDamage(col.transform);
+            GameObject.Find("SmudgieKing").GetComponent<SmudgieKingTeleport>().TakeMachinegunDamage(col.transform);
         }
 
     }

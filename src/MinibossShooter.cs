@@ -31,8 +31,7 @@ public class MinibossShooter : MonoBehaviour {
         // This vector points from the player to the shot, so the force is negated to push the shot
         // toward the player with magnitude 250.
         Vector2 direction = throwProduct.GetComponent<Rigidbody2D>().transform.position - target.transform.position;
-        var direction2 = direction.normalized;
-        throwProduct.GetComponent<Rigidbody2D>().AddForceAtPosition(direction2 * -force, transform.position);
+        throwProduct.GetComponent<Rigidbody2D>().AddForceAtPosition(direction.normalized * -force, transform.position);
         throwProduct.transform.eulerAngles = transform.eulerAngles;
         Destroy(throwProduct, 8f);
     }

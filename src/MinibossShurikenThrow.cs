@@ -44,8 +44,7 @@ public class MinibossShurikenThrow : MonoBehaviour {
             // The direction runs from the player to the star, so the force is negated to send the
             // star at the player.
             Vector2 direction = throwProduct.GetComponent<Rigidbody2D>().transform.position - target.transform.position;
-            var direction2 = direction.normalized;
-            throwProduct.GetComponent<Rigidbody2D>().AddForceAtPosition(direction2 * -force, transform.position);
+            throwProduct.GetComponent<Rigidbody2D>().AddForceAtPosition(direction.normalized * -force, transform.position);
             throwProduct.transform.eulerAngles = transform.eulerAngles;
             // Stars that are not destroyed earlier are removed after 8 seconds.
             Destroy(throwProduct, 8f);
@@ -54,8 +53,7 @@ public class MinibossShurikenThrow : MonoBehaviour {
             GetComponent<AudioSource>().PlayOneShot(throwStar);
             var throwProduct = Instantiate(shuriken, arm.transform.position, arm.transform.rotation);
             Vector2 direction = throwProduct.GetComponent<Rigidbody2D>().transform.position - target.transform.position;
-            var direction2 = direction.normalized;
-            throwProduct.GetComponent<Rigidbody2D>().AddForceAtPosition(direction2 * -maxForce, transform.position);
+            throwProduct.GetComponent<Rigidbody2D>().AddForceAtPosition(direction.normalized * -maxForce, transform.position);
             throwProduct.transform.eulerAngles = transform.eulerAngles;
             Destroy(throwProduct, 8f);
         }

@@ -116,53 +116,53 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
                 {
                     if (b[0] != null)
                     {
-                        Collider2D rem = b[0].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[0].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 1 && b[1] != null)
                     {
-                        Collider2D rem = b[1].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[1].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 2 && b[2] != null)
                     {
-                        Collider2D rem = b[2].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[2].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 3 && b[3] != null)
                     {
-                        Collider2D rem = b[3].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[3].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 4 && b[4] != null)
                     {
-                        Collider2D rem = b[4].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[4].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 5 && b[5] != null)
                     {
-                        Collider2D rem = b[5].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[5].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 6 && b[6] != null)
                     {
-                        Collider2D rem = b[6].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[6].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 7 && b[7] != null)
                     {
-                        Collider2D rem = b[7].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[7].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 8 && b[8] != null)
                     {
-                        Collider2D rem = b[8].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[8].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 9 && b[9] != null)
                     {
-                        Collider2D rem = b[9].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[9].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                 }
             }
@@ -175,53 +175,53 @@ public class SmudgieGoonMinibossHealth : MonoBehaviour
                 {
                     if (b[0] != null)
                     {
-                        Collider2D rem = b[0].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[0].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 1 && b[1] != null)
                     {
-                        Collider2D rem = b[1].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[1].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 2 && b[2] != null)
                     {
-                        Collider2D rem = b[2].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[2].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 3 && b[3] != null)
                     {
-                        Collider2D rem = b[3].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[3].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 4 && b[4] != null)
                     {
-                        Collider2D rem = b[4].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[4].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 5 && b[5] != null)
                     {
-                        Collider2D rem = b[5].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[5].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 6 && b[6] != null)
                     {
-                        Collider2D rem = b[6].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[6].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 7 && b[7] != null)
                     {
-                        Collider2D rem = b[7].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[7].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 8 && b[8] != null)
                     {
-                        Collider2D rem = b[8].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[8].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                     if (b.Length > 9 && b[9] != null)
                     {
-                        Collider2D rem = b[9].GetComponent<Collider2D>();
-                        Physics2D.IgnoreCollision(col, rem);
+                        Collider2D otherCollider = b[9].GetComponent<Collider2D>();
+                        Physics2D.IgnoreCollision(col, otherCollider);
                     }
                 }
             }

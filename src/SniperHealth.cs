@@ -340,8 +340,6 @@ public class SniperHealth : MonoBehaviour
 	public void Stop()
     {
 		// This sniper's own gun, under its turret; another sniper's keeps firing.
-		GameObject sniperSpawn = GetComponentInChildren<Shootercopy>().gameObject;
-		Shootercopy shoot = sniperSpawn.GetComponent<Shootercopy>();
-		shoot.Stop();
+		GetComponentInChildren<Shootercopy>().Stop();
 	}
 }

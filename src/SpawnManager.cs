@@ -304,7 +304,6 @@ public partial class SpawnManager : MonoBehaviour
 		// This runs after the coroutine has already started, so the first stretch of SpawnWaves
 		// before its first yield still sees the previous value of enemiesDestroyed.
 		enemiesDestroyed = false;
-		ScoreManager scoreManager = GetComponent<ScoreManager>();
 
 		// "WaveText" must be active and carry a UI Text, or waveNumber is null and the next line
 		// throws.
