@@ -6,9 +6,9 @@ public class DinoHealthScript : MonoBehaviour {
 	[HideInInspector]
 	public float health = 8000f;
 	public Vector3 healthScale;
-	float shotgunDamageAmount = 050f;
+	float shotgunDamageAmount = 50f;
 	float bazookaDamageAmount = 100f;
-	float staffDamageAmount = 060f;
+	float staffDamageAmount = 60f;
 	float watergunDamageAmount = 20f;
 	float boomerangDamageAmount = 20f;
 	float granadeDamageAmount = 150f;
@@ -64,7 +64,7 @@ public class DinoHealthScript : MonoBehaviour {
 			});
 			// Health is forced to 0 so the bar redraw below shows an empty, fully red bar rather
 			// than a small leftover value.
-			health = 000;
+			health = 0;
 			if (newHealthbar!= null)
 				UpdateHealthBar ();
 			if (!a) {

@@ -5,9 +5,9 @@ public class DinoRiderScript : MonoBehaviour {
 	[HideInInspector]
 	public float health = 750f;
 	Vector3 healthScale;
-	float shotgunDamageAmount = 050f;
+	float shotgunDamageAmount = 50f;
 	float bazookaDamageAmount = 100f;
-	float staffDamageAmount = 060f;
+	float staffDamageAmount = 60f;
 	float watergunDamageAmount = 20f;
 	float boomerangDamageAmount = 20f;
 	float granadeDamageAmount = 150f;

@@ -416,7 +416,7 @@ public class SmudgieKingTeleport : MonoBehaviour
 	/// </summary>
 	void Teleport1()
 	{
-		if(!IsDead && teleport1 && one && !IsDead)
+		if(!IsDead && teleport1 && one)
 		{
 			yes = true;
 			PositiveScale ();
