@@ -62,11 +62,10 @@ namespace Host
             });
 
             // Shots: solid, as PlayerHealth takes them in OnCollisionEnter2D by these tags.
-            Type[] shot = { typeof(SpriteRenderer), typeof(Rigidbody2D), typeof(Collider2D) };
-            Prefab("Punk/Shot", "EnemyBullet", shot);
-            Prefab("Punk/BigShot", "EnemyRocket", shot);
-            Prefab("Ship/ShipShot", "EnemyRocket", shot);
-            Prefab("Ninja/NinjaMinibossStar", "NinjaStar", shot);
+            Prefab("Punk/Shot", "EnemyBullet", Body);
+            Prefab("Punk/BigShot", "EnemyRocket", Body);
+            Prefab("Ship/ShipShot", "EnemyRocket", Body);
+            Prefab("Ninja/NinjaMinibossStar", "NinjaStar", Body);
             // The king's fireballs: SmudgieKingTeleport takes each one's controller and calls FireShoot.
             // They hurt as the ship's shot does.
             Type[] fireballs =
@@ -77,7 +76,7 @@ namespace Host
                 typeof(FireballController12), typeof(FireballController13)
             };
             for (int i = 0; i < fireballs.Length; i++)
-                Prefab("SmudgieKing/KingFireball" + (i == 0 ? "" : i.ToString()), "EnemyRocket", shot.With(fireballs[i]));
+                Prefab("SmudgieKing/KingFireball" + (i == 0 ? "" : i.ToString()), "EnemyRocket", Body.With(fireballs[i]));
 
             // Effects.
             Prefab("BossSoldier/BossSoldierExplosion", "Untagged", new[] { typeof(SpriteRenderer), typeof(ExplosionDelete) });

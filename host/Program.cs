@@ -46,9 +46,8 @@ namespace Host
             {
                 case "click":
                     if (words.Length < 3) return "usage: click OBJECT METHOD [NUMBER]";
-                    float number;
+                    float number = 0;
                     bool hasNumber = words.Length > 3 && float.TryParse(words[words.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out number);
-                    number = hasNumber ? float.Parse(words[words.Length - 1], CultureInfo.InvariantCulture) : 0;
                     string method = hasNumber ? words[words.Length - 2] : words[words.Length - 1];
                     string target = string.Join(" ", words.Skip(1).Take(words.Length - (hasNumber ? 3 : 2)));
                     GameObject go = GameObject.Find(target);

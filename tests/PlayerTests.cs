@@ -453,8 +453,8 @@ namespace Game.Tests
             string[] bools = { "Bazooka", "Equipped", "ShotGun", "Staff", "WaterGun", "Boomerang", "Granade", "MachineGun" };
             bool[] flags = { p.Bazooka, doodle.GetComponent<Pickup>().Sword, p.Shotgun, p.Staff, p.Watergun, p.Boomerang, p.Granade, p.Machinegun };
             GameObject[] held = { ph.theLauncher, ph.theSword, ph.theShotgun, ph.theStaff, ph.theWatergun, ph.theBoomerang, ph.theGranade, ph.theMachinegun };
-            int on = Assert.Single(Enumerable.Range(0, 8), i => icons[i].enabled);
-            for (int i = 0; i < 8; i++)
+            int on = Assert.Single(Enumerable.Range(0, names.Length), i => icons[i].enabled);
+            for (int i = 0; i < names.Length; i++)
             {
                 Assert.Equal(i == on, anim.GetBool(bools[i]));
                 Assert.Equal(i == on, flags[i]);

@@ -83,7 +83,7 @@ namespace UnityEngine
                 foreach (Coroutine co in m.coroutines.ToArray())
                 {
                     if (m.destroyed || !m.gameObject.activeInHierarchy) break;
-                    if (!co.done && co.Ready) Run(m, co.Step);
+                    if (!co.done && co.Ready) RunCaught(m, co.Step);
                     if (co.done) m.coroutines.Remove(co);
                 }
             foreach (MonoBehaviour m in scripts)
@@ -227,7 +227,7 @@ namespace UnityEngine
                 methods[key] = mi;
             }
             if (mi == null) return false;
-            Run(target, () =>
+            RunCaught(target, () =>
             {
                 object result = mi.Invoke(target, args);
                 if (result is System.Collections.IEnumerator && target is MonoBehaviour)
@@ -236,7 +236,7 @@ namespace UnityEngine
             return true;
         }
 
-        static void Run(Component target, Action action)
+        static void RunCaught(Component target, Action action)
         {
             try { action(); }
             catch (Exception e)
